@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using DorsaNor.Models;
 using DorsaNor.Models.Response;
-using DorsaNor.Models.Response.RefreshToken;
+using static DorsaNor.Models.Response.RefreshToken;
 using RestSharp;
 using System;
 using System.Net;
@@ -91,7 +91,7 @@ namespace DorsaNor
 		private int httpClientTimeout = 100000;
 		public UpsOAuth()
 		{
-			RestClientOptions options = new RestClientOptions(prodServer)
+			RestClientOptions options = new RestClientOptions(Environment.GetEnvironmentVariable("BACKEND_URL") ?? prodServer)
 			{
 				MaxTimeout = httpClientTimeout
 			};

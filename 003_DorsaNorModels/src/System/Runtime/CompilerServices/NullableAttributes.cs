@@ -14,6 +14,8 @@ namespace System.Runtime.CompilerServices
   Inherited = false)]
     internal sealed partial class NullableAttribute : Attribute
     {
+        public readonly byte[] NullableFlags;
+
         /// <summary>
         /// Single-byte form wraps the value in a one-element array, so NullableFlags is never null
         /// here.
