@@ -2,6 +2,7 @@
 // one loopback port. Not the real services.
 //   StandIn.exe PORT [--seed PROFILE] [--account USER:PASSWORD]
 using System;
+using System.Collections.Generic;
 using System.Threading;
 
 namespace StandIn
@@ -17,23 +18,21 @@ namespace StandIn
             }
 
             string account = null;
+            List<string> seeds = new List<string>();
             for (int i = 1; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--account")
                 {
                     account = args[i + 1];
                 }
-            }
-
-            StandInServer server = new StandInServer(port, account);
-            for (int i = 1; i + 1 < args.Length; i += 2)
-            {
-                if (args[i] == "--seed")
+                else if (args[i] == "--seed")
                 {
-                    server.Seed(args[i + 1]);
+                    seeds.Add(args[i + 1]);
                 }
             }
 
+            StandInServer server = new StandInServer(port, account);
+            seeds.ForEach(server.Seed);
             server.Start();
             Console.WriteLine("Listening on " + server.Url);
             Thread.Sleep(Timeout.Infinite);

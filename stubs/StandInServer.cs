@@ -86,9 +86,9 @@ namespace StandIn
                     (status, reply) = Carrier(request, path, body);
                 }
             }
-            catch (JsonException ex)
+            catch (Exception ex)
             {
-                (status, reply) = Error(400, "9100", "The request is not valid JSON: " + ex.Message);
+                (status, reply) = ex is JsonException ? Error(400, "9100", "The request is not valid JSON: " + ex.Message) : Error(500, "9000", ex.Message);
             }
 
             context.Response.StatusCode = status;
