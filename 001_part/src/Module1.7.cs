@@ -428,9 +428,9 @@ internal partial class Module1
         {
             ptr += 1;
         }
-        // The buffer has room for Title plus its terminator, so a longer window text is cut off at
-        // that length. The byte compare below then needs the two terminators to line up.
-        int num3 = (int)(ptr - Title + 1);
+        // The buffer has room for Title, one more character and the terminator, so a longer window
+        // text keeps a character past Title's end and the byte compare below sees the difference.
+        int num3 = (int)(ptr - Title + 2);
         sbyte* text = (sbyte*)roh((uint)num3);
         HWND__* window;
         bool found = false;
@@ -1103,9 +1103,9 @@ internal partial class Module1
     {
         int num = SendMessageA(*(HWND__**)((byte*)dialog + 728), 4162U, 0U, 0);
         int num2 = num + 1;
-        // Moves the focused row down by one. The bound uses the row count from the list, so the
-        // target may equal the count; the index is only checked against that count here.
-        if (num >= 0 && num2 <= SendMessageA(*(HWND__**)((byte*)dialog + 728), 4100U, 0U, 0))
+        // Moves the focused row down by one; the last row gives a target equal to the row count
+        // and is left where it is.
+        if (num >= 0 && num2 < SendMessageA(*(HWND__**)((byte*)dialog + 728), 4100U, 0U, 0))
         {
             ocy(dialog, num, num2);
         }

@@ -245,13 +245,13 @@ internal partial class Module1
     internal static unsafe void ofv(COZdlgSetupPackageTypes* self, uint ButtonId)
     {
         int num = SendMessageA(*(int*)((nint)self + 600), 4162u, 0u, 0);
-        // Moves the marked row down by one. The target may equal the item count, because the bound
-        // check uses <= and not <.
+        // Moves the marked row down by one; the last row gives a target equal to the item count
+        // and is left where it is.
         int num2 = num + 1;
         if (num >= 0)
         {
             HWND__* hwndCtrl = (HWND__*)*(int*)((nint)self + 600);
-            if (num2 <= SendMessageA(hwndCtrl, 4100u, 0u, 0))
+            if (num2 < SendMessageA(hwndCtrl, 4100u, 0u, 0))
             {
                 ofw(self, num, num2);
             }

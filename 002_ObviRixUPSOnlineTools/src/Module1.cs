@@ -536,7 +536,7 @@ unsafe partial class Module1{
 				}
 			}
 
-			if (*(int*)unchecked((byte*)b + 252) == 0)
+			if (*(int*)unchecked((byte*)b + 252) == 0 && efz((nu*)((byte*)b + 384)).activity != null && efz((nu*)((byte*)b + 384)).activity.Count > 0)
 			{
 				activity = efz((nu*)((byte*)b + 384)).activity[0];
 			}
