@@ -43,6 +43,26 @@ namespace DorsaNorModels.Tests
 
             Assert.Equal("03", Assert.Single(single).Service.Code);
             Assert.Equal(new[] { "01", "02" }, several.Select(shipment => shipment.Service.Code));
+            Assert.Null(JsonConvert.DeserializeObject<RatingApiResponse.Root>("{\"RateResponse\":{\"RatedShipment\":null}}").rateResponse.RatedShipment);
+        }
+
+        [Fact]
+        public void FreightReplyBindsTheBillableWeightUnitAndTheAlternateRates()
+        {
+            string reply = "{\"FreightRateResponse\":{\"BillableShipmentWeight\":{\"Value\":\"400\",\"UnitOfMeasurement\":{\"Code\":\"LBS\"}},"
+                + "\"AlternateRatesResponse\":{\"Rate\":{\"Type\":{\"Code\":\"LND_GROSS\"},\"Factor\":{\"Value\":\"210.00\"}},\"FreightDensityRate\":{\"Density\":\"3.0\"},"
+                + "\"BillableShipmentWeight\":{\"UnitOfMeasurement\":{\"Code\":\"LBS\"}},\"TimeInTransit\":{\"DaysInTransit\":\"2\"}}}}";
+
+            var freight = (FreightRatingApiResponse.FreightRateResponse)Assert.Single(new UpsApi().DeserializeUpsJsonResponse(reply, "FreightRatingApiResponse"));
+
+            Assert.Equal("LBS", freight.BillableShipmentWeight.UnitOfMeasurementBSW.Code);
+            FreightRatingApiResponse.AlternateRatesResponse alternate = Assert.Single(freight.AlternateRatesResponse);
+            FreightRatingApiResponse.RateAR rate = Assert.Single(alternate.RateAR);
+            Assert.Equal("LND_GROSS", rate.TypeAR.Code);
+            Assert.Equal("210.00", rate.FactorAR.Value);
+            Assert.Equal("3.0", alternate.FreightDensityRateAR.Density);
+            Assert.Equal("LBS", alternate.BillableShipmentWeightAR.UnitOfMeasurementBSAR.Code);
+            Assert.Equal("2", alternate.TimeInTransitAR.DaysInTransit);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace DorsaNor
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            object obj = new object();
+            object obj = reader.TokenType == JsonToken.Null ? null : new object();
             if (reader.TokenType == JsonToken.StartObject ||
                 reader.TokenType == JsonToken.String)
             {

@@ -449,14 +449,14 @@ namespace DorsaNor
 			// Every token field goes in the query string, including both tokens. SetLastCallInfo
 			// drops the query part before logging, so these values are kept out of the trace.
 			resource = strServerUrl + "?obviRixProfileId=" + obviRixProfileId;
-			resource += "&clientId=" + clientId;
-			resource += "&tokenType=" + tokenType;
-			resource += "&accessToken=" + accessToken;
-			resource += "&status=" + status;
+			resource += "&clientId=" + WebUtility.UrlEncode(clientId);
+			resource += "&tokenType=" + WebUtility.UrlEncode(tokenType);
+			resource += "&accessToken=" + WebUtility.UrlEncode(accessToken);
+			resource += "&status=" + WebUtility.UrlEncode(status);
 			resource += "&issuedAt=" + issuedAt;
 			resource += "&expiresIn=" + expiresIn;
-			resource += "&refreshToken=" + refreshToken;
-			resource += "&refreshTokenStatus=" + refreshTokenStatus;
+			resource += "&refreshToken=" + WebUtility.UrlEncode(refreshToken);
+			resource += "&refreshTokenStatus=" + WebUtility.UrlEncode(refreshTokenStatus);
 			resource += "&refreshTokenIssuedAt=" + refreshTokenIssuedAt;
 			resource += "&refreshTokenExpiresIn=" + refreshTokenExpiresIn;
 

@@ -32,11 +32,11 @@ namespace DorsaNor
 
             try
             {
-                var regKey = Registry.CurrentUser.OpenSubKey(OAUTH_INFO_KEY);
+                using var regKey = Registry.CurrentUser.OpenSubKey(OAUTH_INFO_KEY);
 
                 if (regKey != null)
                 {
-                    originalData = (byte[])Registry.CurrentUser.OpenSubKey(OAUTH_INFO_KEY).GetValue(value);
+                    originalData = (byte[])regKey.GetValue(value);
 
                     if (originalData != null)
                     {
@@ -77,7 +77,8 @@ namespace DorsaNor
 
                 byte[] encryptedData = System.Text.Encoding.Default.GetBytes(strData);
 
-                Registry.CurrentUser.CreateSubKey(OAUTH_INFO_KEY, true).SetValue(name, encryptedData);
+                using var oAuthKey = Registry.CurrentUser.CreateSubKey(OAUTH_INFO_KEY, true);
+                oAuthKey.SetValue(name, encryptedData);
                 Creator = true;
             }
             catch (Exception ex)
@@ -96,7 +97,8 @@ namespace DorsaNor
             string RegObviRixProfileId      = "";
             try
             { 
-                RegObviRixProfileId = (string)Registry.CurrentUser.OpenSubKey(REG_INFO_KEY).GetValue("ObviRixProfileId");
+                using var regInfoKey = Registry.CurrentUser.OpenSubKey(REG_INFO_KEY);
+                RegObviRixProfileId = (string)regInfoKey.GetValue("ObviRixProfileId");
                 if (!String.IsNullOrEmpty(RegObviRixProfileId))
                 {
                     ObviRixProfileId = RegObviRixProfileId;

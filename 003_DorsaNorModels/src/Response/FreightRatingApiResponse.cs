@@ -99,6 +99,7 @@ namespace DorsaNor.Models.Response
         {
             public string Value { get; set; }
 
+            [JsonProperty("UnitOfMeasurement")]
             public CodeDescriptionType UnitOfMeasurementBSW { get; set; }
         }
 
@@ -106,23 +107,29 @@ namespace DorsaNor.Models.Response
         {
             public CodeDescriptionType AlternateRateType { get; set; }
 
+            [JsonProperty("Rate")]
             [JsonConverter(typeof(DorsaNorJsonConverter<RateAR>))]
             public List<RateAR> RateAR { get; set; }
 
+            [JsonProperty("FreightDensityRate")]
             public FreightDensityRateAR FreightDensityRateAR { get; set; }
 
+            [JsonProperty("BillableShipmentWeight")]
             public BillableShipmentWeightAR BillableShipmentWeightAR { get; set; }
 
+            [JsonProperty("TimeInTransit")]
             public TimeInTransitAR TimeInTransitAR { get; set; }
         }
 
         public class RateAR
         {
+            [JsonProperty("Type")]
             public CodeDescriptionType TypeAR { get; set; }
 
             public string SubTypeCode { get; set; }
 
-            public CodeDescriptionType FactorAR { get; set; }
+            [JsonProperty("Factor")]
+            public Factor FactorAR { get; set; }
         }
 
         public class FreightDensityRateAR
@@ -136,6 +143,7 @@ namespace DorsaNor.Models.Response
         {
             public string Value { get; set; }
 
+            [JsonProperty("UnitOfMeasurement")]
             public CodeDescriptionType UnitOfMeasurementBSAR { get; set; }
         }
 
