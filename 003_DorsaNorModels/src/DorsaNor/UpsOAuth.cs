@@ -195,8 +195,8 @@ namespace DorsaNor
 					// bIsTokenExpired set, so the method returns an empty string.
 					if(refreshTokenResponse.status == "approved")
 					{
-						// The local save comes first because line 194 reads the token back from
-						// the local store, not from the reply.
+						// The local save comes first because the token returned below is read back
+						// from the local store, not from the reply.
 						SaveOAuthToRegistry(strContent, false);
 						SaveOAuthToDb(strContent, false);
 						bIsTokenExpired = false;
@@ -235,7 +235,6 @@ namespace DorsaNor
 		public string GetAccessTokenFromRegistry()
 		{
 			UpsTokenInfo tokenInfo = new UpsTokenInfo();
-			UpsApi upsApi = new UpsApi();
 
 			string accessTokenFromRegistry = tokenInfo.GetTokenData(OAUTH_ACCESS_TOKEN_UPS);
 			string accessTokenIssuedAtRegistry = tokenInfo.GetTokenData(OAUTH_ISSUED_AT_UPS);
@@ -268,7 +267,6 @@ namespace DorsaNor
 				var oAuthDbResponse = JsonConvert.DeserializeObject<OAuthDBResponse>(response.Content);
 				accessTokenFromDB = oAuthDbResponse.accessToken;
 				accessTokenIssuedAtFromDB = oAuthDbResponse.issuedAt.ToString();
-				_ = oAuthDbResponse.expiresIn.ToString();
 			}
 
 			// Neither side has a token, so there is nothing to refresh with and the method stops
@@ -330,11 +328,8 @@ namespace DorsaNor
 			if(jsonFromDb)
 			{
 				var oAuthDbResponse = JsonConvert.DeserializeObject<OAuthDBResponse>(jsonOAuthResp);
-				_ = oAuthDbResponse.clientId;
-				_ = oAuthDbResponse.tokenType;
 				accessToken = oAuthDbResponse.accessToken;
 				tokenInfo.SetTokenData(accessToken, OAUTH_ACCESS_TOKEN_UPS);
-				_ = oAuthDbResponse.status;
 
 				issuedAt = oAuthDbResponse.issuedAt.ToString();
 				tokenInfo.SetTokenData(issuedAt, OAUTH_ISSUED_AT_UPS);
@@ -352,11 +347,8 @@ namespace DorsaNor
 			else
 			{
 				var refreshTokenResponse = JsonConvert.DeserializeObject<RefreshTokenResponse>(jsonOAuthResp);
-				_ = refreshTokenResponse.client_id;
-				_ = refreshTokenResponse.token_type;
 				accessToken = refreshTokenResponse.access_token;
 				tokenInfo.SetTokenData(accessToken, OAUTH_ACCESS_TOKEN_UPS);
-				_ = refreshTokenResponse.status;
 
 				issuedAt = refreshTokenResponse.issued_at.ToString();
 				tokenInfo.SetTokenData(issuedAt, OAUTH_ISSUED_AT_UPS);
@@ -663,7 +655,6 @@ namespace DorsaNor
 							err += queryStart >= 0 ? m_lastCallInfo.payload.Substring(0, queryStart) : m_lastCallInfo.payload;
 						}
 
-						string? strContent = m_lastCallInfo.content;
 						if (m_lastCallInfo.content != null && m_lastCallInfo.content != "")
 						{
 							err += "\n";
@@ -680,8 +671,8 @@ namespace DorsaNor
 			}
 			else
 			{
-				// Reached only when response is null. The UpsTokenInfo created at line 532 is used
-				// for this trace.
+				// Reached only when response is null. The UpsTokenInfo created at the top of this
+				// method is used for this trace.
 				string strResponseError = "Something went wrong - The RestResponse is invalid.";
 				m_lastCallInfo.LibraryMessage = MethodBase.GetCurrentMethod()!.Name + " - " + strResponseError;
 				tokenInfo.Trace(strResponseError, MethodBase.GetCurrentMethod()!.Name, lineNumber);

@@ -40,8 +40,7 @@ namespace DorsaNor
 
                     if (originalData != null)
                     {
-                        char[] toChars = new char[originalData.Length];
-                        toChars = Encoding.UTF8.GetChars(originalData);
+                        char[] toChars = Encoding.UTF8.GetChars(originalData);
 
                         Encrypt(toChars, originalData.Length, ENCRYPT_KEY_USER);
 
@@ -51,7 +50,7 @@ namespace DorsaNor
             }
             catch (Exception ex)
             {
-                string err = "Following error occurs: " + ex.Message.ToString();
+                string err = "Following error occurs: " + ex.Message;
                 int line = new StackFrame(0, true).GetFileLineNumber();
                 Trace(err, MethodBase.GetCurrentMethod().Name, line);
             }
@@ -67,7 +66,7 @@ namespace DorsaNor
 
         public bool SetTokenData(string value, string name)
         {
-            bool Creator = false;
+            bool Saved = false;
 
             try
             {
@@ -79,16 +78,16 @@ namespace DorsaNor
 
                 using var oAuthKey = Registry.CurrentUser.CreateSubKey(OAUTH_INFO_KEY, true);
                 oAuthKey.SetValue(name, encryptedData);
-                Creator = true;
+                Saved = true;
             }
             catch (Exception ex)
             {
-                var err = "Error occurs. " + ex.Message.ToString();
+                var err = "Error occurs. " + ex.Message;
                 int line = new StackFrame(0, true).GetFileLineNumber();
                 Trace(err, MethodBase.GetCurrentMethod().Name, line);
             }
 
-            return Creator;
+            return Saved;
         }
 
         public string GetObviRixProfileId()
@@ -106,7 +105,7 @@ namespace DorsaNor
             }
             catch (Exception ex)
             {
-                var err = "Error occurs. " + ex.Message.ToString();
+                var err = "Error occurs. " + ex.Message;
                 int line = new StackFrame(0, true).GetFileLineNumber();
                 Trace(err, MethodBase.GetCurrentMethod().Name, line);
             }
@@ -125,16 +124,16 @@ namespace DorsaNor
         /// </summary>
         private void Encrypt(char[] pString, int StringLength, string pKey)
         {
-            int pKeyLength = 0;
+            int keyIndex = 0;
 
             for (int i = 0; i < StringLength; i++)
             {
-                if (pKeyLength == pKey.Length)
+                if (keyIndex == pKey.Length)
                 {
-                    pKeyLength = 0;
+                    keyIndex = 0;
                 }
-                pString[i] = (char)(pKey[pKeyLength] ^ pString[i]);
-                pKeyLength++;
+                pString[i] = (char)(pKey[keyIndex] ^ pString[i]);
+                keyIndex++;
             }
         }
 
