@@ -5,7 +5,7 @@ using DorsaNor.Models.Response;
 using System.Security;
 
 unsafe partial class Module1{
-	internal static _bstr_t.Data_t* dxd(
+	internal static _bstr_t.Data_t* InitBstrData(
 		_bstr_t.Data_t* b,
 		char* bstr,
 		[MarshalAs(UnmanagedType.U1)]
@@ -28,7 +28,7 @@ unsafe partial class Module1{
 		return(b);
 	}
 
-	internal static _bstr_t* dxi(
+	internal static _bstr_t* InitBstrFromChars(
 		_bstr_t* b,
 		sbyte* s
 	){
@@ -70,7 +70,7 @@ unsafe partial class Module1{
 		return(b);
 	}
 
-	internal static void dxj(
+	internal static void FreeBstrData(
 		_bstr_t.Data_t* b
 	){
 		uint num;
@@ -88,7 +88,7 @@ unsafe partial class Module1{
 		}
 	}
 
-	internal static void dxl(
+	internal static void ReleaseBstr(
 		_bstr_t* b
 	){
 		uint num;
@@ -100,13 +100,13 @@ unsafe partial class Module1{
 		}
 	}
 
-	internal static void dxo(
+	internal static void ClearVariant(
 		_variant_t* b
 	){
 		VariantClear((tagVARIANT*)b);
 	}
 
-	internal static _variant_t* dxp(
+	internal static _variant_t* InitVariantFromChars(
 		_variant_t* b,
 		sbyte* pSrc
 	){
@@ -115,14 +115,14 @@ unsafe partial class Module1{
 		return(b);
 	}
 
-	internal static void dyh(
+	internal static void SetAdapterError(
 		COZAdapter* b,
 		sbyte* pszError,
 		sbyte* pszTitle
 	){
 		COZAdapter* ptr;
 		ptr = (COZAdapter*)unchecked((byte*)b + 12);
-		euw((ATL.am*)ptr, pszError);
+		euw((ATL.CString*)ptr, pszError);
 		if (*(int*)unchecked((byte*)b + 8) != 0)
 		{
 			sbyte* psz;
@@ -141,19 +141,19 @@ unsafe partial class Module1{
 		}
 	}
 
-	internal static void dyp(
+	internal static void FreeCharBuffer(
 		msclr.interop.details.jz* b
 	){
 		eve(*(int*)b);
 	}
 
-	internal static void dyw(
+	internal static void DestroyPtrArray(
 		ki* b
 	){
 		eww((CPtrArray*)b);
 	}
 
-	internal static int dzb(
+	internal static int AddFreightRateCommodity(
 		COZupsFreightRate* b
 	){
 		COZupsFreightRate.COZcommodity* pszItem;
@@ -189,316 +189,316 @@ unsafe partial class Module1{
 		return(1);
 	}
 
-	internal static void dze(
+	internal static void SetFreightRateField240(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 240), buffer);
+		euw((ATL.CString*)((byte*)b + 240), buffer);
 	}
 
-	internal static void dzf(
+	internal static void SetFreightRateField204(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 204), buffer);
+		euw((ATL.CString*)((byte*)b + 204), buffer);
 	}
 
-	internal static void dzg(
+	internal static void SetFreightRateField212(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 212), buffer);
+		euw((ATL.CString*)((byte*)b + 212), buffer);
 	}
 
-	internal static void dzh(
+	internal static void SetFreightRateField216(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 216), buffer);
+		euw((ATL.CString*)((byte*)b + 216), buffer);
 	}
 
-	internal static void dzi(
+	internal static void SetFreightRateField220(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 220), buffer);
+		euw((ATL.CString*)((byte*)b + 220), buffer);
 	}
 
-	internal static void dzj(
+	internal static void SetFreightRateField224(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 224), buffer);
+		euw((ATL.CString*)((byte*)b + 224), buffer);
 	}
 
-	internal static void dzk(
+	internal static void SetFreightRateField228(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 228), buffer);
+		euw((ATL.CString*)((byte*)b + 228), buffer);
 	}
 
-	internal static void dzl(
+	internal static void SetFreightRateField232(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 232), buffer);
+		euw((ATL.CString*)((byte*)b + 232), buffer);
 	}
 
-	internal static void dzm(
+	internal static void SetFreightRateField236(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 236), buffer);
+		euw((ATL.CString*)((byte*)b + 236), buffer);
 	}
 
-	internal static void dzn(
+	internal static void SetFreightRateField124(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 124), buffer);
+		euw((ATL.CString*)((byte*)b + 124), buffer);
 	}
 
-	internal static void dzo(
+	internal static void SetFreightRateField132(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 132), buffer);
+		euw((ATL.CString*)((byte*)b + 132), buffer);
 	}
 
-	internal static void dzp(
+	internal static void SetFreightRateField136(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 136), buffer);
+		euw((ATL.CString*)((byte*)b + 136), buffer);
 	}
 
-	internal static void dzq(
+	internal static void SetFreightRateField140(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 140), buffer);
+		euw((ATL.CString*)((byte*)b + 140), buffer);
 	}
 
-	internal static void dzr(
+	internal static void SetFreightRateField144(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 144), buffer);
+		euw((ATL.CString*)((byte*)b + 144), buffer);
 	}
 
-	internal static void dzs(
+	internal static void SetFreightRateField148(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 148), buffer);
+		euw((ATL.CString*)((byte*)b + 148), buffer);
 	}
 
-	internal static void dzt(
+	internal static void SetFreightRateField152(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 152), buffer);
+		euw((ATL.CString*)((byte*)b + 152), buffer);
 	}
 
-	internal static void dzu(
+	internal static void SetFreightRateField156(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 156), buffer);
+		euw((ATL.CString*)((byte*)b + 156), buffer);
 	}
 
-	internal static void dzv(
+	internal static void SetFreightRateField164(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 164), buffer);
+		euw((ATL.CString*)((byte*)b + 164), buffer);
 	}
 
-	internal static void dzw(
+	internal static void SetFreightRateField172(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 172), buffer);
+		euw((ATL.CString*)((byte*)b + 172), buffer);
 	}
 
-	internal static void dzx(
+	internal static void SetFreightRateField176(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 176), buffer);
+		euw((ATL.CString*)((byte*)b + 176), buffer);
 	}
 
-	internal static void dzy(
+	internal static void SetFreightRateField180(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 180), buffer);
+		euw((ATL.CString*)((byte*)b + 180), buffer);
 	}
 
-	internal static void dzz(
+	internal static void SetFreightRateField184(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 184), buffer);
+		euw((ATL.CString*)((byte*)b + 184), buffer);
 	}
 
-	internal static void eaa(
+	internal static void SetFreightRateField188(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 188), buffer);
+		euw((ATL.CString*)((byte*)b + 188), buffer);
 	}
 
-	internal static void eab(
+	internal static void SetFreightRateField192(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 192), buffer);
+		euw((ATL.CString*)((byte*)b + 192), buffer);
 	}
 
-	internal static void eac(
+	internal static void SetFreightRateField196(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 196), buffer);
+		euw((ATL.CString*)((byte*)b + 196), buffer);
 	}
 
-	internal static void ead(
+	internal static void SetFreightCommodityField0(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264)), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264)), buffer);
 		}
 	}
 
-	internal static void eaf(
+	internal static void SetFreightCommodityField8(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 8), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 8), buffer);
 		}
 	}
 
-	internal static void eag(
+	internal static void SetFreightCommodityField12(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 12), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 12), buffer);
 		}
 	}
 
-	internal static void eah(
+	internal static void SetFreightCommodityField16(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 16), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 16), buffer);
 		}
 	}
 
-	internal static void eai(
+	internal static void SetFreightCommodityField20(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 20), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 20), buffer);
 		}
 	}
 
-	internal static void eak(
+	internal static void SetFreightRateField284(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 284), buffer);
+		euw((ATL.CString*)((byte*)b + 284), buffer);
 	}
 
-	internal static void eam(
+	internal static void SetFreightRateField292(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 292), buffer);
+		euw((ATL.CString*)((byte*)b + 292), buffer);
 	}
 
-	internal static void eao(
+	internal static void SetFreightCommodityField28(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 28), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 28), buffer);
 		}
 	}
 
-	internal static void eap(
+	internal static void SetFreightCommodityField32(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 32), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 32), buffer);
 		}
 	}
 
-	internal static void eaq(
+	internal static void SetFreightCommodityField36(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 36), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 36), buffer);
 		}
 	}
 
-	internal static void ear(
+	internal static void SetFreightCommodityField40(
 		COZupsFreightRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 264) != 0 || dzb(b) != 0)
+		if (*(int*)unchecked((byte*)b + 264) != 0 || AddFreightRateCommodity(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 264) + 40), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 264) + 40), buffer);
 		}
 	}
 
-	internal static void eaw(
+	internal static void SetFreightRateOption360(
 		COZupsFreightRate* b,
 		int value
 	){
 		*(int*)unchecked((byte*)b + 360) = value;
 	}
 
-	internal static void eax(
+	internal static void ObjectDump(
 		CObject* b,
 		CDumpContext* dc
 	){
 	}
 
-	internal static void eay(
+	internal static void ObjectAssertValid(
 		CObject* b
 	){
 	}
 
-	internal static void eaz(
+	internal static void ObjectSerialize(
 		CObject* b,
 		CArchive* ar
 	){
 	}
 
-	internal static void ebu(
+	internal static void DestroyPtrArray(
 		nk* b
 	){
 		eww((CPtrArray*)b);
 	}
 
-	internal static void ebv(
+	internal static void DestroyPtrArray(
 		nl* b
 	){
 		eww((CPtrArray*)b);
@@ -513,20 +513,20 @@ unsafe partial class Module1{
 		exb((std.ep*)ptr);
 	}
 
-	internal static void eck(
+	internal static void FindDeliveryActivity(
 		COZUPSOLT* b
 	){
 		TrackingApiResponse.Activity activity = null;
 
 		if (*(int*)unchecked((byte*)b + 252) == 0)
 		{
-			if (efz((nu*)((byte*)b + 384)).activity != null)
+			if (GetTrackingPackage((nu*)((byte*)b + 384)).activity != null)
 			{
 				int num;
 				num = 0;
-				while (num < efz((nu*)((byte*)b + 384)).activity.Count)
+				while (num < GetTrackingPackage((nu*)((byte*)b + 384)).activity.Count)
 				{
-					activity = efz((nu*)((byte*)b + 384)).activity[num];
+					activity = GetTrackingPackage((nu*)((byte*)b + 384)).activity[num];
 					if (activity != null && activity.status.type == "D")
 					{
 						*(int*)unchecked((byte*)b + 252) = 1;
@@ -536,16 +536,16 @@ unsafe partial class Module1{
 				}
 			}
 
-			if (*(int*)unchecked((byte*)b + 252) == 0 && efz((nu*)((byte*)b + 384)).activity != null && efz((nu*)((byte*)b + 384)).activity.Count > 0)
+			if (*(int*)unchecked((byte*)b + 252) == 0 && GetTrackingPackage((nu*)((byte*)b + 384)).activity != null && GetTrackingPackage((nu*)((byte*)b + 384)).activity.Count > 0)
 			{
-				activity = efz((nu*)((byte*)b + 384)).activity[0];
+				activity = GetTrackingPackage((nu*)((byte*)b + 384)).activity[0];
 			}
 
-			egg((msclr.np*)((byte*)b + 388), activity);
+			ResetAutoHandle((msclr.np*)((byte*)b + 388), activity);
 		}
 	}
 
-	internal static void ecy(
+	internal static void CopySettingsToShipTool(
 		COZUPSOLT* b,
 		COZupsShip* shipTool
 	){
@@ -587,127 +587,127 @@ unsafe partial class Module1{
 		return(result);
 	}
 
-	internal static int edk(
+	internal static int SetPackageOrCommodityField0(
 		COZUPSOLT* b,
 		sbyte* buffer
 	){
 		if (*(int*)unchecked((byte*)b + 264) != 0)
 		{
-			if (*(int*)unchecked((byte*)b + 672) == 0 && edt(b) == 0)
+			if (*(int*)unchecked((byte*)b + 672) == 0 && AddCommodity(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 672)), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 672)), buffer);
 		}
 		else
 		{
-			if (*(int*)unchecked((byte*)b + 528) == 0 && eds(b) == 0)
+			if (*(int*)unchecked((byte*)b + 528) == 0 && AddPackage(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 528)), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 528)), buffer);
 		}
 		return(1);
 	}
 
-	internal static int edl(
+	internal static int SetPackageOrCommodityField4(
 		COZUPSOLT* b,
 		sbyte* buffer
 	){
 		if (*(int*)unchecked((byte*)b + 264) != 0)
 		{
-			if (*(int*)unchecked((byte*)b + 672) == 0 && edt(b) == 0)
+			if (*(int*)unchecked((byte*)b + 672) == 0 && AddCommodity(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 672) + 4), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 672) + 4), buffer);
 		}
 		else
 		{
-			if (*(int*)unchecked((byte*)b + 528) == 0 && eds(b) == 0)
+			if (*(int*)unchecked((byte*)b + 528) == 0 && AddPackage(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 528) + 4), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 528) + 4), buffer);
 		}
 		return(1);
 	}
 
-	internal static int edm(
+	internal static int SetPackageOrCommodityField8(
 		COZUPSOLT* b,
 		sbyte* buffer
 	){
 		if (*(int*)unchecked((byte*)b + 264) != 0)
 		{
-			if (*(int*)unchecked((byte*)b + 672) == 0 && edt(b) == 0)
+			if (*(int*)unchecked((byte*)b + 672) == 0 && AddCommodity(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 672) + 8), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 672) + 8), buffer);
 		}
 		else
 		{
-			if (*(int*)unchecked((byte*)b + 528) == 0 && eds(b) == 0)
+			if (*(int*)unchecked((byte*)b + 528) == 0 && AddPackage(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 528) + 8), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 528) + 8), buffer);
 		}
 		return(1);
 	}
 
-	internal static int edn(
+	internal static int SetPackageOrCommodityField12(
 		COZUPSOLT* b,
 		sbyte* buffer
 	){
 		if (*(int*)unchecked((byte*)b + 264) != 0)
 		{
-			if (*(int*)unchecked((byte*)b + 672) == 0 && edt(b) == 0)
+			if (*(int*)unchecked((byte*)b + 672) == 0 && AddCommodity(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 672) + 12), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 672) + 12), buffer);
 		}
 		else
 		{
-			if (*(int*)unchecked((byte*)b + 528) == 0 && eds(b) == 0)
+			if (*(int*)unchecked((byte*)b + 528) == 0 && AddPackage(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 528) + 12), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 528) + 12), buffer);
 		}
 		return(1);
 	}
 
-	internal static int edq(
+	internal static int SetPackageOrCommodityField16(
 		COZUPSOLT* b,
 		sbyte* buffer
 	){
 		if (*(int*)unchecked((byte*)b + 264) != 0)
 		{
-			if (*(int*)unchecked((byte*)b + 672) == 0 && edt(b) == 0)
+			if (*(int*)unchecked((byte*)b + 672) == 0 && AddCommodity(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 672) + 16), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 672) + 16), buffer);
 		}
 		else
 		{
-			if (*(int*)unchecked((byte*)b + 528) == 0 && eds(b) == 0)
+			if (*(int*)unchecked((byte*)b + 528) == 0 && AddPackage(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 528) + 16), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 528) + 16), buffer);
 		}
 		return(1);
 	}
@@ -718,26 +718,26 @@ unsafe partial class Module1{
 	){
 		if (*(int*)unchecked((byte*)b + 264) != 0)
 		{
-			if (*(int*)unchecked((byte*)b + 672) == 0 && edt(b) == 0)
+			if (*(int*)unchecked((byte*)b + 672) == 0 && AddCommodity(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 672) + 28), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 672) + 28), buffer);
 		}
 		else
 		{
-			if (*(int*)unchecked((byte*)b + 528) == 0 && eds(b) == 0)
+			if (*(int*)unchecked((byte*)b + 528) == 0 && AddPackage(b) == 0)
 			{
 				return(0);
 			}
 
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 528) + 36), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 528) + 36), buffer);
 		}
 		return(1);
 	}
 
-	internal static int eds(
+	internal static int AddPackage(
 		COZUPSOLT* b
 	){
 		COZUPSOLT.COZpackage* pszItem;
@@ -773,7 +773,7 @@ unsafe partial class Module1{
 		return(1);
 	}
 
-	internal static int edt(
+	internal static int AddCommodity(
 		COZUPSOLT* b
 	){
 		COZUPSOLT.COZcommodity* pszItem;
@@ -848,7 +848,7 @@ unsafe partial class Module1{
 	}
 
 	[SecuritySafeCritical]
-	internal static QuantumViewApiResponse.QuantumViewResponse efv(
+	internal static QuantumViewApiResponse.QuantumViewResponse GetQuantumViewResponse(
 		ns* b
 	){
 		return((QuantumViewApiResponse.QuantumViewResponse)((GCHandle)
@@ -857,7 +857,7 @@ unsafe partial class Module1{
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void efw(
+	internal static void FreeHandle(
 		ns* b
 	){
 		((GCHandle)(new IntPtr(*(int*)b))).Free();
@@ -865,7 +865,7 @@ unsafe partial class Module1{
 	}
 
 	[SecuritySafeCritical]
-	internal static TrackingApiResponse.Activity efx(
+	internal static TrackingApiResponse.Activity GetTrackingActivity(
 		nt* b
 	){
 		return((TrackingApiResponse.Activity)((GCHandle)
@@ -874,7 +874,7 @@ unsafe partial class Module1{
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static void efy(
+	internal static void FreeHandle(
 		nt* b
 	){
 		((GCHandle)(new IntPtr(*(int*)b))).Free();
@@ -882,7 +882,7 @@ unsafe partial class Module1{
 	}
 
 	[SecuritySafeCritical]
-	internal static TrackingApiResponse.Package efz(
+	internal static TrackingApiResponse.Package GetTrackingPackage(
 		nu* b
 	){
 		return((TrackingApiResponse.Package)((GCHandle)
@@ -891,7 +891,7 @@ unsafe partial class Module1{
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void ega(
+	internal static void FreeHandle(
 		nu* b
 	){
 		((GCHandle)(new IntPtr(*(int*)b))).Free();
@@ -899,7 +899,7 @@ unsafe partial class Module1{
 	}
 
 	[SecuritySafeCritical]
-	internal static TrackingApiResponse.Shipment egb(
+	internal static TrackingApiResponse.Shipment GetTrackingShipment(
 		nv* b
 	){
 		return((TrackingApiResponse.Shipment)((GCHandle)
@@ -908,7 +908,7 @@ unsafe partial class Module1{
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static void egc(
+	internal static void FreeHandle(
 		nv* b
 	){
 		((GCHandle)(new IntPtr(*(int*)b))).Free();
@@ -945,73 +945,73 @@ unsafe partial class Module1{
 		return(num);
 	}
 
-	internal static void egf(
+	internal static void ResetAutoHandle(
 		msclr.no* b,
 		QuantumViewApiResponse.QuantumViewResponse _new_ptr
 	){
 		IDisposable disposable;
-		if (efv((ns*)b) != _new_ptr)
+		if (GetQuantumViewResponse((ns*)b) != _new_ptr)
 		{
-			if (efv((ns*)b) != null && (disposable = (efv((ns*)b) as IDisposable)) != null)
+			if (GetQuantumViewResponse((ns*)b) != null && (disposable = (GetQuantumViewResponse((ns*)b) as IDisposable)) != null)
 			{
 				disposable.Dispose();
 			}
 
-			egj((ns*)b, _new_ptr);
+			SetHandleTarget((ns*)b, _new_ptr);
 		}
 	}
 
-	internal static void egg(
+	internal static void ResetAutoHandle(
 		msclr.np* b,
 		TrackingApiResponse.Activity _new_ptr
 	){
 		IDisposable disposable;
-		if (efx((nt*)b) != _new_ptr)
+		if (GetTrackingActivity((nt*)b) != _new_ptr)
 		{
-			if (efx((nt*)b) != null && (disposable = (efx((nt*)b) as IDisposable)) != null)
+			if (GetTrackingActivity((nt*)b) != null && (disposable = (GetTrackingActivity((nt*)b) as IDisposable)) != null)
 			{
 				disposable.Dispose();
 			}
 
-			egk((nt*)b, _new_ptr);
+			SetHandleTarget((nt*)b, _new_ptr);
 		}
 	}
 
-	internal static void egh(
+	internal static void ResetAutoHandle(
 		msclr.nq* b,
 		TrackingApiResponse.Package _new_ptr
 	){
 		IDisposable disposable;
-		if (efz((nu*)b) != _new_ptr)
+		if (GetTrackingPackage((nu*)b) != _new_ptr)
 		{
-			if (efz((nu*)b) != null && (disposable = (efz((nu*)b) as IDisposable)) != null)
+			if (GetTrackingPackage((nu*)b) != null && (disposable = (GetTrackingPackage((nu*)b) as IDisposable)) != null)
 			{
 				disposable.Dispose();
 			}
 
-			egl((nu*)b, _new_ptr);
+			SetHandleTarget((nu*)b, _new_ptr);
 		}
 	}
 
-	internal static void egi(
+	internal static void ResetAutoHandle(
 		msclr.nr* b,
 		TrackingApiResponse.Shipment _new_ptr
 	){
 		IDisposable disposable;
-		if (egb((nv*)b) != _new_ptr)
+		if (GetTrackingShipment((nv*)b) != _new_ptr)
 		{
-			if (egb((nv*)b) != null && (disposable = (egb((nv*)b) as IDisposable)) != null)
+			if (GetTrackingShipment((nv*)b) != null && (disposable = (GetTrackingShipment((nv*)b) as IDisposable)) != null)
 			{
 				disposable.Dispose();
 			}
 
-			egm((nv*)b, _new_ptr);
+			SetHandleTarget((nv*)b, _new_ptr);
 		}
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static ns* egj(
+	internal static ns* SetHandleTarget(
 		ns* b,
 		QuantumViewApiResponse.QuantumViewResponse t
 	){
@@ -1022,7 +1022,7 @@ unsafe partial class Module1{
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static nt* egk(
+	internal static nt* SetHandleTarget(
 		nt* b,
 		TrackingApiResponse.Activity t
 	){
@@ -1033,7 +1033,7 @@ unsafe partial class Module1{
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static nu* egl(
+	internal static nu* SetHandleTarget(
 		nu* b,
 		TrackingApiResponse.Package t
 	){
@@ -1044,7 +1044,7 @@ unsafe partial class Module1{
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static nv* egm(
+	internal static nv* SetHandleTarget(
 		nv* b,
 		TrackingApiResponse.Shipment t
 	){
@@ -1064,13 +1064,13 @@ unsafe partial class Module1{
 		}
 	}
 
-	internal static void eht(
+	internal static void DestroyPtrArray(
 		ot* b
 	){
 		eww((CPtrArray*)b);
 	}
 
-	internal static int ehy(
+	internal static int AddRatePackage(
 		COZupsRate* b
 	){
 		COZupsRate.COZpackage* pszItem;
@@ -1105,221 +1105,221 @@ unsafe partial class Module1{
 		return(1);
 	}
 
-	internal static void eib(
+	internal static void SetRateField196(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 196), buffer);
+		euw((ATL.CString*)((byte*)b + 196), buffer);
 	}
 
-	internal static void eic(
+	internal static void SetRateField200(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 200), buffer);
+		euw((ATL.CString*)((byte*)b + 200), buffer);
 	}
 
-	internal static void eid(
+	internal static void SetRateField184(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 184), buffer);
+		euw((ATL.CString*)((byte*)b + 184), buffer);
 	}
 
-	internal static void eie(
+	internal static void SetRateField188(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 188), buffer);
+		euw((ATL.CString*)((byte*)b + 188), buffer);
 	}
 
-	internal static void eif(
+	internal static void SetRateField192(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 192), buffer);
+		euw((ATL.CString*)((byte*)b + 192), buffer);
 	}
 
-	internal static void eig(
+	internal static void SetRateField204(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 204), buffer);
+		euw((ATL.CString*)((byte*)b + 204), buffer);
 	}
 
-	internal static void eih(
+	internal static void SetRateField208(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 208), buffer);
+		euw((ATL.CString*)((byte*)b + 208), buffer);
 	}
 
-	internal static void eii(
+	internal static void SetRateField132(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 132), buffer);
+		euw((ATL.CString*)((byte*)b + 132), buffer);
 	}
 
-	internal static void eij(
+	internal static void SetRateField136(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 136), buffer);
+		euw((ATL.CString*)((byte*)b + 136), buffer);
 	}
 
-	internal static void eik(
+	internal static void SetRateField140(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 140), buffer);
+		euw((ATL.CString*)((byte*)b + 140), buffer);
 	}
 
-	internal static void eil(
+	internal static void SetRateField144(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 144), buffer);
+		euw((ATL.CString*)((byte*)b + 144), buffer);
 	}
 
-	internal static void eim(
+	internal static void SetRateOption148(
 		COZupsRate* b,
 		int value
 	){
 		*(int*)unchecked((byte*)b + 148) = value;
 	}
 
-	internal static void ein(
+	internal static void SetRateField164(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 164), buffer);
+		euw((ATL.CString*)((byte*)b + 164), buffer);
 	}
 
-	internal static void eio(
+	internal static void SetRateField168(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 168), buffer);
+		euw((ATL.CString*)((byte*)b + 168), buffer);
 	}
 
-	internal static void eip(
+	internal static void SetRateField172(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 172), buffer);
+		euw((ATL.CString*)((byte*)b + 172), buffer);
 	}
 
-	internal static void eiq(
+	internal static void SetRateField176(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 176), buffer);
+		euw((ATL.CString*)((byte*)b + 176), buffer);
 	}
 
-	internal static void eis(
+	internal static void SetRateOption244(
 		COZupsRate* b,
 		int value
 	){
 		*(int*)unchecked((byte*)b + 244) = value;
 	}
 
-	internal static void eiv(
+	internal static void SetRateField272(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		euw((ATL.am*)((byte*)b + 272), buffer);
+		euw((ATL.CString*)((byte*)b + 272), buffer);
 	}
 
-	internal static void eiw(
+	internal static void SetRateOption268(
 		COZupsRate* b,
 		int value
 	){
 		*(int*)unchecked((byte*)b + 268) = value;
 	}
 
-	internal static void eix(
+	internal static void SetRateOption284(
 		COZupsRate* b,
 		int value
 	){
 		*(int*)unchecked((byte*)b + 284) = value;
 	}
 
-	internal static void eiz(
+	internal static void SetRatePackageField4(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 236) != 0 || ehy(b) != 0)
+		if (*(int*)unchecked((byte*)b + 236) != 0 || AddRatePackage(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 236) + 4), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 236) + 4), buffer);
 		}
 	}
 
-	internal static void eja(
+	internal static void SetRatePackageField8(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 236) != 0 || ehy(b) != 0)
+		if (*(int*)unchecked((byte*)b + 236) != 0 || AddRatePackage(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 236) + 8), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 236) + 8), buffer);
 		}
 	}
 
-	internal static void ejb(
+	internal static void SetRatePackageField12(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 236) != 0 || ehy(b) != 0)
+		if (*(int*)unchecked((byte*)b + 236) != 0 || AddRatePackage(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 236) + 12), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 236) + 12), buffer);
 		}
 	}
 
-	internal static void ejd(
+	internal static void SetRatePackageField20(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 236) != 0 || ehy(b) != 0)
+		if (*(int*)unchecked((byte*)b + 236) != 0 || AddRatePackage(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 236) + 20), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 236) + 20), buffer);
 		}
 	}
 
-	internal static void eje(
+	internal static void SetRatePackageField24(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 236) != 0 || ehy(b) != 0)
+		if (*(int*)unchecked((byte*)b + 236) != 0 || AddRatePackage(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 236) + 24), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 236) + 24), buffer);
 		}
 	}
 
-	internal static void ejh(
+	internal static void SetRatePackageField36(
 		COZupsRate* b,
 		sbyte* buffer
 	){
-		if (*(int*)unchecked((byte*)b + 236) != 0 || ehy(b) != 0)
+		if (*(int*)unchecked((byte*)b + 236) != 0 || AddRatePackage(b) != 0)
 		{
-			euw((ATL.am*)(nint)(*(int*)unchecked((byte*)b + 236) + 36), buffer);
+			euw((ATL.CString*)(nint)(*(int*)unchecked((byte*)b + 236) + 36), buffer);
 		}
 	}
 
-	internal static void eji(
+	internal static void SetRateOption276(
 		COZupsRate* b,
 		int value
 	){
 		*(int*)unchecked((byte*)b + 276) = value;
 	}
 
-	internal static void ejj(
+	internal static void SetRateOption280(
 		COZupsRate* b,
 		int value
 	){
 		*(int*)unchecked((byte*)b + 280) = value;
 	}
 
-	internal static void ejt(
+	internal static void DestroyPtrArray(
 		ov* b
 	){
 		eww((CPtrArray*)b);

@@ -2,7 +2,7 @@ namespace ObviRix_UPS_Online_Tools;
 
 internal partial class Module1
 {
-	internal static unsafe int ddg(HWND__* Window, int Param)
+	internal static unsafe int FindWindowEnumProc(HWND__* Window, int Param)
 	{
 		if (ddi(Param, Window) == 0)
 		{
@@ -16,7 +16,7 @@ internal partial class Module1
 	/// +12 and +16 match flags, +20 result window, +24 process id, +28 search type. Title must be
 	/// non-null and NUL-terminated.
 	/// </summary>
-	internal static unsafe COZfindWindow.CSearchData* ddh(COZfindWindow.CSearchData* pThis, sbyte* Title, OZFINDWINDOW_TYPE Type, int CaseSensitive)
+	internal static unsafe COZfindWindow.CSearchData* InitSearchData(COZfindWindow.CSearchData* pThis, sbyte* Title, OZFINDWINDOW_TYPE Type, int CaseSensitive)
 	{
 		*(sbyte**)pThis = Title;
 		*(int*)((byte*)pThis + 28) = (int)Type;
@@ -39,7 +39,7 @@ internal partial class Module1
 	/// offset 16 that a partial one was seen. The phone caption modes use these flags to prefer
 	/// exact matches.
 	/// </summary>
-	internal static unsafe int ddj(COZfindWindow.CSearchData* pThis, HWND__* Window, int Exact)
+	internal static unsafe int RecordMatch(COZfindWindow.CSearchData* pThis, HWND__* Window, int Exact)
 	{
 		int found = 0;
 		OZFINDWINDOW_TYPE type = *(OZFINDWINDOW_TYPE*)((byte*)pThis + 28);
@@ -127,7 +127,7 @@ internal partial class Module1
 	/// <summary>
 	/// This HRESULT becomes a memory exception; every other code becomes an OLE exception.
 	/// </summary>
-	internal static void ddo(int hr)
+	internal static void ThrowHResult(int hr)
 	{
 		if (hr == -2147024882)
 		{
@@ -139,7 +139,7 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys each string in place but does not free the array.
 	/// </summary>
-	internal static unsafe void ddz(std.CStringVector* pThis)
+	internal static unsafe void DestroyStrings(std.CStringVector* pThis)
 	{
 		ATL.CString* end = *(ATL.CString**)((byte*)pThis + 4);
 		ATL.CString* item = *(ATL.CString**)pThis;
@@ -150,7 +150,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void* dea(uint _Bytes)
+	internal static unsafe void* AllocateAligned(uint _Bytes)
 	{
 		uint padding = 35u;
 		// Sizes above 2^32 - 36 are rejected first, so adding the padding cannot wrap around.
@@ -178,27 +178,27 @@ internal partial class Module1
 		return (uint)(*(int*)((byte*)pThis + 80));
 	}
 
-	internal static unsafe void dej(COzHttp* pThis, sbyte* url)
+	internal static unsafe void SetUrl(COzHttp* pThis, sbyte* url)
 	{
 		euw((ATL.CString*)((byte*)pThis + 20), url);
 	}
 
-	internal static unsafe void dek(COzHttp* pThis, int port)
+	internal static unsafe void SetPort(COzHttp* pThis, int port)
 	{
 		*(int*)((byte*)pThis + 92) = port;
 	}
 
-	internal static unsafe void del(COzHttp* pThis, sbyte* server)
+	internal static unsafe void SetServer(COzHttp* pThis, sbyte* server)
 	{
 		euw((ATL.CString*)((byte*)pThis + 8), server);
 	}
 
-	internal static unsafe void dem(COzHttp* pThis, sbyte* username)
+	internal static unsafe void SetUserName(COzHttp* pThis, sbyte* username)
 	{
 		euw((ATL.CString*)((byte*)pThis + 36), username);
 	}
 
-	internal static unsafe void den(COzHttp* pThis, sbyte* password)
+	internal static unsafe void SetPassword(COzHttp* pThis, sbyte* password)
 	{
 		euw((ATL.CString*)((byte*)pThis + 40), password);
 	}
@@ -206,7 +206,7 @@ internal partial class Module1
 	/// <summary>
 	/// Overwrites the whole field at offset 84, so other bits stored there are cleared.
 	/// </summary>
-	internal static unsafe void deq(COzHttp* pThis, int secure)
+	internal static unsafe void SetSecure(COzHttp* pThis, int secure)
 	{
 		*(int*)((byte*)pThis + 84) = ((secure != 0) ? 8388608 : 0);
 	}
@@ -229,7 +229,7 @@ internal partial class Module1
 	/// <summary>
 	/// Frees the buffer only when it is not the inline storage at offset 4.
 	/// </summary>
-	internal static unsafe void dey(ATL.CConversionBuffer* pThis)
+	internal static unsafe void FreeConversionBuffer(ATL.CConversionBuffer* pThis)
 	{
 		sbyte* buffer = *(sbyte**)pThis;
 		if (buffer != (sbyte*)((byte*)pThis + 4))
@@ -238,7 +238,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dez(ATL.CConversionBuffer* pThis, sbyte* psz)
+	internal static unsafe void InitConversionBuffer(ATL.CConversionBuffer* pThis, sbyte* psz)
 	{
 		// A null input leaves the buffer pointer null and copies nothing.
 		if (psz == null)
@@ -253,7 +253,7 @@ internal partial class Module1
 		}
 		// Length counts the terminator: "abc" gives 4, which fits the 128-byte inline buffer.
 		int length = (int)(end - psz + 1);
-		dfa((sbyte**)pThis, length, (sbyte*)((byte*)pThis + 4), 128);
+		AllocateConversionBuffer((sbyte**)pThis, length, (sbyte*)((byte*)pThis + 4), 128);
 		int error = dff(*(sbyte**)pThis, (uint)length, psz, (uint)length);
 		// Results 0 and 80 count as success. Result 12 throws a memory exception and every other
 		// result throws an invalid-argument exception.
@@ -273,23 +273,23 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Throws through ddo for a null buffer pointer, a null fixed buffer, a negative length, or a
-	/// failed allocation. Lengths up to nFixedBufferLength use the inline buffer and anything
-	/// longer uses the heap.
+	/// Throws through ThrowHResult for a null buffer pointer, a null fixed buffer, a negative
+	/// length, or a failed allocation. Lengths up to nFixedBufferLength use the inline buffer and
+	/// anything longer uses the heap.
 	/// </summary>
-	internal static unsafe void dfa(sbyte** ppBuff, int nLength, sbyte* pszFixedBuffer, int nFixedBufferLength)
+	internal static unsafe void AllocateConversionBuffer(sbyte** ppBuff, int nLength, sbyte* pszFixedBuffer, int nFixedBufferLength)
 	{
 		if (ppBuff == null)
 		{
-			ddo(-2147024809);
+			ThrowHResult(-2147024809);
 		}
 		if (nLength < 0)
 		{
-			ddo(-2147024809);
+			ThrowHResult(-2147024809);
 		}
 		if (pszFixedBuffer == null)
 		{
-			ddo(-2147024809);
+			ThrowHResult(-2147024809);
 		}
 		sbyte* current = *ppBuff;
 		if (current != pszFixedBuffer)
@@ -302,12 +302,12 @@ internal partial class Module1
 			}
 			else
 			{
-				// _recalloc keeps the old bytes and zero-fills the growth. On failure ddo throws
-				// before *ppBuff is overwritten, so the old block stays owned.
+				// _recalloc keeps the old bytes and zero-fills the growth. On failure ThrowHResult
+				// throws before *ppBuff is overwritten, so the old block stays owned.
 				sbyte* resized = (sbyte*)_recalloc(current, (uint)nLength, 1u);
 				if (resized == null)
 				{
-					ddo(-2147024882);
+					ThrowHResult(-2147024882);
 				}
 				*ppBuff = resized;
 			}
@@ -325,14 +325,14 @@ internal partial class Module1
 		}
 		if (*ppBuff == null)
 		{
-			ddo(-2147024882);
+			ThrowHResult(-2147024882);
 		}
 	}
 
 	/// <summary>
 	/// Indexes outside 0 to count - 1, with the count at +8, throw an invalid-argument exception.
 	/// </summary>
-	internal static unsafe ATL.CString* dfb(CStringArray* pThis, int nIndex)
+	internal static unsafe ATL.CString* GetStringAt(CStringArray* pThis, int nIndex)
 	{
 		if (nIndex >= 0 && nIndex < *(int*)((byte*)pThis + 8))
 		{
@@ -342,12 +342,12 @@ internal partial class Module1
 		return null;
 	}
 
-	internal static unsafe void dfd(void* p)
+	internal static unsafe void FreeMemory(void* p)
 	{
 		delete(p);
 	}
 
-	internal static unsafe void* dfe(uint nSize)
+	internal static unsafe void* AllocateMemory(uint nSize)
 	{
 		return @new(nSize);
 	}
@@ -356,7 +356,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void* dfm(std._Ref_count_base* pThis, type_info* A_0)
+	internal static unsafe void* GetDeleter(std._Ref_count_base* pThis, type_info* A_0)
 	{
 		return null;
 	}
@@ -366,7 +366,7 @@ internal partial class Module1
 	/// product, rounded to nearest by the added 2^31. The exponent grows by 64 to make up for the
 	/// dropped low half. Example: 2^63 * 2^63 = 2^126 gives f = 2^62 and e = ex + ey + 64.
 	/// </summary>
-	internal static unsafe nlohmann.detail.dtoa_impl.diyfp* dgh(nlohmann.detail.dtoa_impl.diyfp* result, nlohmann.detail.dtoa_impl.diyfp* x, nlohmann.detail.dtoa_impl.diyfp* y)
+	internal static unsafe nlohmann.detail.dtoa_impl.diyfp* MultiplyDiyFp(nlohmann.detail.dtoa_impl.diyfp* result, nlohmann.detail.dtoa_impl.diyfp* x, nlohmann.detail.dtoa_impl.diyfp* y)
 	{
 		ulong xValue = *(ulong*)x;
 		ulong xLow = xValue & 0xFFFFFFFFu;
@@ -386,7 +386,7 @@ internal partial class Module1
 	/// Returns the digit count and stores the largest power of ten not above n. Example: 4567 gives
 	/// 4 and 1000. Zero gives 1 and 1.
 	/// </summary>
-	internal static unsafe int dgj(uint n, uint* pow10)
+	internal static unsafe int FindLargestPow10(uint n, uint* pow10)
 	{
 		if (n >= 1000000000)
 		{
@@ -441,7 +441,7 @@ internal partial class Module1
 	/// Always writes a sign and at least two digits, with no terminator: 5 gives "+05" and -123
 	/// gives "-123". The three-digit form holds values up to 999, so the buffer needs 4 bytes.
 	/// </summary>
-	internal static unsafe sbyte* dgm(sbyte* buf, int e)
+	internal static unsafe sbyte* AppendExponent(sbyte* buf, int e)
 	{
 		if (e >= 0)
 		{
@@ -493,7 +493,7 @@ internal partial class Module1
 		dhq(pThis);
 	}
 
-	internal static unsafe void dgx(nlohmann.basic_json* pThis)
+	internal static unsafe void DestroyJson(nlohmann.basic_json* pThis)
 	{
 		dhs((nlohmann.basic_json.json_value*)((byte*)pThis + 8), (nlohmann.detail.value_t)(*(byte*)pThis));
 	}
@@ -501,7 +501,7 @@ internal partial class Module1
 	/// <summary>
 	/// The type byte is set to 0 before the value is built as null, so the two agree.
 	/// </summary>
-	internal static unsafe nlohmann.basic_json* dgz(nlohmann.basic_json* pThis, void* A_0)
+	internal static unsafe nlohmann.basic_json* InitNullJson(nlohmann.basic_json* pThis, void* A_0)
 	{
 		*(byte*)pThis = 0;
 		dht((nlohmann.basic_json.json_value*)((byte*)pThis + 8), nlohmann.detail.value_t.@null);
@@ -512,7 +512,7 @@ internal partial class Module1
 	/// A capacity field at +20 above 15 means the characters are on the heap at +0; otherwise they
 	/// are stored inline. The size is at +16.
 	/// </summary>
-	internal static unsafe int dha(std.basic_string* pThis, std.basic_string* _Right)
+	internal static unsafe int CompareStrings(std.basic_string* pThis, std.basic_string* _Right)
 	{
 		sbyte* rightData = (sbyte*)_Right;
 		if (15u < (uint)(*(int*)((byte*)_Right + 20)))
@@ -527,12 +527,12 @@ internal partial class Module1
 		return dkk(leftData, (uint)(*(int*)((byte*)pThis + 16)), rightData, (uint)(*(int*)((byte*)_Right + 16)));
 	}
 
-	internal static unsafe uint dhc(std.basic_string* pThis)
+	internal static unsafe uint StringSize(std.basic_string* pThis)
 	{
 		return (uint)(*(int*)((byte*)pThis + 16));
 	}
 
-	internal static unsafe sbyte* dhd(std.basic_string* pThis, uint _Off)
+	internal static unsafe sbyte* StringDataAt(std.basic_string* pThis, uint _Off)
 	{
 		sbyte* data = (sbyte*)pThis;
 		if (15u < (uint)(*(int*)((byte*)pThis + 20)))
@@ -545,7 +545,7 @@ internal partial class Module1
 	/// <summary>
 	/// An offset equal to the size is allowed; a larger one throws through djd.
 	/// </summary>
-	internal static unsafe std.basic_string* dhe(std.basic_string* pThis, uint _Off)
+	internal static unsafe std.basic_string* EraseStringFrom(std.basic_string* pThis, uint _Off)
 	{
 		if ((uint)(*(int*)((byte*)pThis + 16)) < _Off)
 		{
@@ -577,7 +577,7 @@ internal partial class Module1
 	/// <summary>
 	/// Destroys the 16-byte elements and sets end to begin. The storage and capacity are kept.
 	/// </summary>
-	internal static unsafe void dhu(std.JsonVector* pThis)
+	internal static unsafe void ClearJsonVector(std.JsonVector* pThis)
 	{
 		nlohmann.basic_json* end = *(nlohmann.basic_json**)((byte*)pThis + 4);
 		nlohmann.basic_json* item = *(nlohmann.basic_json**)pThis;
@@ -593,7 +593,7 @@ internal partial class Module1
 	/// When end has reached the capacity end, dkz reallocates; otherwise the element is built in
 	/// place.
 	/// </summary>
-	internal static unsafe void dhw(std.JsonVector* pThis, nlohmann.basic_json* c)
+	internal static unsafe void PushBackJson(std.JsonVector* pThis, nlohmann.basic_json* c)
 	{
 		uint last = (uint)(*(int*)((byte*)pThis + 4));
 		if (last == *(int*)((byte*)pThis + 8))
@@ -616,7 +616,7 @@ internal partial class Module1
 	/// node offset 13 marks the head sentinel. Afterwards the head links to itself and the size is
 	/// 0.
 	/// </summary>
-	internal static unsafe void dhz(std.JsonMap* pThis)
+	internal static unsafe void ClearJsonMap(std.JsonMap* pThis)
 	{
 		std.JsonTreeNode* head = *(std.JsonTreeNode**)pThis;
 		std.JsonTreeNode* node = *(std.JsonTreeNode**)((byte*)head + 4);
@@ -640,7 +640,7 @@ internal partial class Module1
 	/// <summary>
 	/// Releases the reference count only when one is held at +4.
 	/// </summary>
-	internal static unsafe void did(std.SharedPtr* pThis)
+	internal static unsafe void ReleaseSharedPtr(std.SharedPtr* pThis)
 	{
 		uint counter = (uint)(*(int*)((byte*)pThis + 4));
 		if (counter != 0)
@@ -652,7 +652,7 @@ internal partial class Module1
 	/// <summary>
 	/// Resets to an empty inline string with capacity 15.
 	/// </summary>
-	internal static unsafe void dif(std.basic_string* pThis)
+	internal static unsafe void InitEmptyString(std.basic_string* pThis)
 	{
 		*(int*)((byte*)pThis + 16) = 0;
 		*(int*)((byte*)pThis + 20) = 15;
@@ -663,7 +663,7 @@ internal partial class Module1
 	/// Does not check capacity; the caller must already have room for _Newsize characters plus the
 	/// terminator.
 	/// </summary>
-	internal static unsafe void dig(std.basic_string* pThis, uint _Newsize)
+	internal static unsafe void SetStringSize(std.basic_string* pThis, uint _Newsize)
 	{
 		*(int*)((byte*)pThis + 16) = (int)_Newsize;
 		sbyte* data = (sbyte*)pThis;
@@ -674,7 +674,7 @@ internal partial class Module1
 		data[_Newsize] = 0;
 	}
 
-	internal static unsafe void dii(std.basic_string* pThis)
+	internal static unsafe void ClearString(std.basic_string* pThis)
 	{
 		*(int*)((byte*)pThis + 16) = 0;
 		sbyte* data = (sbyte*)pThis;
@@ -689,17 +689,17 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void diq(nlohmann.detail.OutputStringAdapter* pThis, sbyte* s, uint length)
+	internal static unsafe void WriteChars(nlohmann.detail.OutputStringAdapter* pThis, sbyte* s, uint length)
 	{
 		dik(*(std.basic_string**)((byte*)pThis + 4), s, length);
 	}
 
-	internal static unsafe void dir(nlohmann.detail.OutputStringAdapter* pThis, sbyte c)
+	internal static unsafe void WriteChar(nlohmann.detail.OutputStringAdapter* pThis, sbyte c)
 	{
 		dih(*(std.basic_string**)((byte*)pThis + 4), c);
 	}
 
-	internal static unsafe void dis(std.SharedPtrSource* pThis)
+	internal static unsafe void ReleaseSharedPtr(std.SharedPtrSource* pThis)
 	{
 		uint counter = (uint)(*(int*)((byte*)pThis + 4));
 		if (counter != 0)
@@ -813,7 +813,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// The 268435455 limit keeps Count * 16 within 32 bits. Blocks of 4096 bytes or more go through
-	/// the aligned allocator dea, and a count of 0 returns null.
+	/// the aligned allocator AllocateAligned, and a count of 0 returns null.
 	/// </summary>
 	internal static unsafe nlohmann.basic_json* djs(std.JsonVectorVal* pThis, uint _Count)
 	{
@@ -825,7 +825,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = dea(size);
+			result = AllocateAligned(size);
 		}
 		else if (size != 0)
 		{
@@ -1016,7 +1016,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = dea(size);
+			result = AllocateAligned(size);
 		}
 		else if (size != 0)
 		{
@@ -1043,7 +1043,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = dea(size);
+			result = AllocateAligned(size);
 		}
 		else if (size != 0)
 		{
@@ -1069,7 +1069,7 @@ internal partial class Module1
 		void* result;
 		if (size >= 4096)
 		{
-			result = dea(size);
+			result = AllocateAligned(size);
 		}
 		else if (size != 0)
 		{
