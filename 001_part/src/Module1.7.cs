@@ -5,42 +5,42 @@ internal partial class Module1
         return *(uint*)((byte*)tool + 84);
     }
 
-    internal unsafe static void nrl(COZhttpTool* tool, sbyte* error)
+    internal unsafe static void SetError(COZhttpTool* tool, sbyte* error)
     {
         rny((ATL.gl*)((byte*)tool + 16), error);
     }
 
-    internal unsafe static void nrm(COZhttpTool* tool, sbyte* errorDetail)
+    internal unsafe static void SetErrorDetail(COZhttpTool* tool, sbyte* errorDetail)
     {
         rny((ATL.gl*)((byte*)tool + 20), errorDetail);
     }
 
-    internal unsafe static void nro(COZhttpTool* tool, sbyte* url)
+    internal unsafe static void SetUrl(COZhttpTool* tool, sbyte* url)
     {
         rny((ATL.gl*)((byte*)tool + 24), url);
     }
 
-    internal unsafe static void nrp(COZhttpTool* tool, int port)
+    internal unsafe static void SetPort(COZhttpTool* tool, int port)
     {
         *(int*)((byte*)tool + 96) = port;
     }
 
-    internal unsafe static void nrq(COZhttpTool* tool, sbyte* server)
+    internal unsafe static void SetServer(COZhttpTool* tool, sbyte* server)
     {
         rny((ATL.gl*)((byte*)tool + 8), server);
     }
 
-    internal unsafe static void nrr(COZhttpTool* tool, sbyte* userAgent)
+    internal unsafe static void SetUserAgent(COZhttpTool* tool, sbyte* userAgent)
     {
         rny((ATL.gl*)((byte*)tool + 28), userAgent);
     }
 
-    internal unsafe static void nrs(COZhttpTool* tool, sbyte* username)
+    internal unsafe static void SetUserName(COZhttpTool* tool, sbyte* username)
     {
         rny((ATL.gl*)((byte*)tool + 32), username);
     }
 
-    internal unsafe static void nrt(COZhttpTool* tool, sbyte* password)
+    internal unsafe static void SetPassword(COZhttpTool* tool, sbyte* password)
     {
         rny((ATL.gl*)((byte*)tool + 36), password);
     }
@@ -64,7 +64,7 @@ internal partial class Module1
     /// Nonzero selects flag 0x800000, which is INTERNET_FLAG_SECURE in WinINet; zero clears the
     /// whole flag field.
     /// </summary>
-    internal unsafe static void nrz(COZhttpTool* tool, int secure)
+    internal unsafe static void SetSecure(COZhttpTool* tool, int secure)
     {
         if (secure != 0)
         {
@@ -118,14 +118,14 @@ internal partial class Module1
     /// Measures request up to its terminator and calls the overload that takes a length. request
     /// must be terminated.
     /// </summary>
-    internal unsafe static int nsi(COZhttpTool* tool, sbyte* request, sbyte* pFileName)
+    internal unsafe static int SendRequest(COZhttpTool* tool, sbyte* request, sbyte* pFileName)
     {
         sbyte* ptr = request;
         while (*ptr != 0)
         {
             ptr += 1;
         }
-        return nsi(tool, request, (int)(ptr - request), pFileName);
+        return SendRequest(tool, request, (int)(ptr - request), pFileName);
     }
 
     internal unsafe static void* @new(uint size, void* where, bm.__clr_placement_new_t tag)
@@ -239,7 +239,7 @@ internal partial class Module1
     /// Releases both stored handles and sets them to zero, so a second call does nothing. It always
     /// reports success.
     /// </summary>
-    internal unsafe static int nub(COZdevice* device)
+    internal unsafe static int ReleaseHandles(COZdevice* device)
     {
         void* handle = *(void**)((byte*)device + 68);
         if (handle != null)
@@ -262,7 +262,7 @@ internal partial class Module1
     /// that handle is not valid, to the foreground. Returns the previous focus handle, or 0 if the
     /// foreground change fails or there is no main window.
     /// </summary>
-    internal unsafe static uint nuf(COZdevice* device)
+    internal unsafe static uint ActivateMainWindow(COZdevice* device)
     {
         HWND__* mainWindow = *(HWND__**)((byte*)device + 72);
         if (mainWindow != null)
@@ -322,11 +322,11 @@ internal partial class Module1
 
     /// <summary>
     /// Parses a control reference. The first run of digits is the key. If a '#' comes right before
-    /// it, the text from there on is a path resolved by nvc, and the id is read back from the
-    /// window (GWL_ID). Otherwise the digits are the control id passed to nvb. Returns 1 only if a
-    /// window was found; a null or digitless control returns 0 and leaves *window unset.
+    /// it, the text from there on is a path resolved by FindWindowByPath, and the id is read back
+    /// from the window (GWL_ID). Otherwise the digits are the control id passed to nvb. Returns 1
+    /// only if a window was found; a null or digitless control returns 0 and leaves *window unset.
     /// </summary>
-    internal unsafe static int nva(COZdevice* device, sbyte* control, HWND__** window, int* id)
+    internal unsafe static int FindControl(COZdevice* device, sbyte* control, HWND__** window, int* id)
     {
         int num = 0;
         if (control != null)
@@ -341,7 +341,7 @@ internal partial class Module1
                 int num2 = atoi(ptr);
                 if (ptr > control && *(ptr - 1) == 35)
                 {
-                    HWND__* found = nvc(device, ptr);
+                    HWND__* found = FindWindowByPath(device, ptr);
                     *window = found;
                     if (id != null)
                     {
@@ -370,7 +370,7 @@ internal partial class Module1
     /// that handle is not valid. If that fails, it tries once more from the main window itself,
     /// unless that was already where it started.
     /// </summary>
-    internal unsafe static HWND__* nvc(COZdevice* device, sbyte* Path)
+    internal unsafe static HWND__* FindWindowByPath(COZdevice* device, sbyte* Path)
     {
         HWND__* ptr = nvi(device, *(HWND__**)((byte*)device + 72));
         if (IsWindow(ptr) == 0)
@@ -394,7 +394,7 @@ internal partial class Module1
     /// Returns a pointer to the first digit in Control, or null if Control is null or has no
     /// digits.
     /// </summary>
-    internal unsafe static sbyte* nvd(COZdevice* device, sbyte* Control)
+    internal unsafe static sbyte* FindFirstDigit(COZdevice* device, sbyte* Control)
     {
         if (Control == null)
         {
@@ -418,7 +418,7 @@ internal partial class Module1
     /// The tries counter is shared by both waits, so together they never go past the timeout.
     /// Returns the final visibility, or 0 if the text never matched.
     /// </summary>
-    internal unsafe static int nvg(COZdevice* device, sbyte* Title, double Timeout)
+    internal unsafe static int WaitForWindowTitle(COZdevice* device, sbyte* Title, double Timeout)
     {
         int num = 0;
         int tries = 0;
@@ -484,10 +484,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as nvg, but finds any top-level window whose title is exactly Title. A Timeout of 0
-    /// gives a single attempt with no sleep.
+    /// Same as WaitForWindowTitle, but finds any top-level window whose title is exactly Title. A
+    /// Timeout of 0 gives a single attempt with no sleep.
     /// </summary>
-    internal unsafe static int nvh(COZdevice* device, sbyte* Title, double Timeout)
+    internal unsafe static int WaitForTopLevelWindowTitle(COZdevice* device, sbyte* Title, double Timeout)
     {
         int num = 0;
         int tries = 0;

@@ -153,7 +153,7 @@ internal partial class Module1
     /// OPEN_EXISTING), otherwise 0. The handle is closed at once; only the check is wanted. A
     /// locked or missing file both give 0.
     /// </summary>
-    internal unsafe static int oqe(COZemail* b, sbyte* file)
+    internal unsafe static int IsFileReadable(COZemail* b, sbyte* file)
     {
         void* ptr = Module1.CreateFileA(file, 2147483648u, 3u, null, 3u, 0u, 0);
         int result;
