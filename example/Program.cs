@@ -1,5 +1,5 @@
 // Does the part of the Windows program that loads the library (the wrapper calls of
-// 001_part/src/Module1.12.cs), one job per command:
+// NativeLayer/src/Module1.UpsApiWrapper.cs), one job per command:
 //   Example.exe PROFILE token
 //   Example.exe PROFILE rate FILE OPTION | verify FILE OPTION QUERY | freight FILE OPTION | time FILE
 //   Example.exe PROFILE ship FILE | void SHIPMENT [TRACKING] | track NUMBER [single|multiple|reference]
