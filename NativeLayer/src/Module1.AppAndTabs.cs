@@ -49,7 +49,7 @@ internal partial class Module1
     /// (SWP_NOSIZE | SWP_NOMOVE) change only z-order, so the fields stack in this order; the field
     /// at offset 1592 is last and then gets focus.
     /// </summary>
-    internal unsafe static void opg(COZdlgUserInfo* b)
+    internal unsafe static void InitUserInfoDialog(COZdlgUserInfo* b)
     {
         Module1.SendMessageA(*(int*)((nint)b + 1624), 207, 0, 0);
         Module1.SendMessageA(*(int*)((nint)b + 1496), 207, 0, 0);
@@ -226,7 +226,7 @@ internal partial class Module1
     /// from the module's resource instance. Any other tool returns 0 and the notification is left
     /// unhandled.
     /// </summary>
-    internal unsafe static int oqq(COZfreightTab* b, uint id, tagNMHDR* pNMHDR, int* pResult)
+    internal unsafe static int GetFreightTabToolTipText(COZfreightTab* b, uint id, tagNMHDR* pNMHDR, int* pResult)
     {
         // With TTF_IDISHWND set, idFrom holds the tool's HWND, not a control id.
         uint num = (uint)(*(int*)((nint)pNMHDR + 4));
@@ -249,7 +249,7 @@ internal partial class Module1
     /// object at offset 2744 and then enables or disables all the dependent freight controls
     /// together.
     /// </summary>
-    internal unsafe static void oqt(COZfreightTab* b)
+    internal unsafe static void OnFreightCheckBoxClicked(COZfreightTab* b)
     {
         int num = 0;
         if (Module1.SendMessageA(*(int*)((nint)b + 728), 240, 0, 0) != 0)
@@ -320,7 +320,7 @@ internal partial class Module1
     /// <summary>
     /// Same existence check as the email variant, without an owning object.
     /// </summary>
-    internal unsafe static int orl(sbyte* file)
+    internal unsafe static int IsFileReadable(sbyte* file)
     {
         void* ptr = Module1.CreateFileA(file, 2147483648u, 3u, null, 3u, 0u, 0);
         int result;
@@ -391,13 +391,13 @@ internal partial class Module1
         return Math.Abs(_X);
     }
 
-    internal unsafe static CTimeSpan* otd(CTimeSpan* b, long time)
+    internal unsafe static CTimeSpan* InitTimeSpan(CTimeSpan* b, long time)
     {
         *(long*)b = time;
         return b;
     }
 
-    internal unsafe static CTimeSpan* otd(CTimeSpan* b)
+    internal unsafe static CTimeSpan* InitTimeSpan(CTimeSpan* b)
     {
         *(long*)b = 0L;
         return b;
@@ -412,7 +412,7 @@ internal partial class Module1
     /// <summary>
     /// Current time in seconds since the epoch, from _time64.
     /// </summary>
-    internal unsafe static CTime* otk(CTime* b)
+    internal unsafe static CTime* GetCurrentTime(CTime* b)
     {
         *(long*)b = Module1._time64(null);
         return b;
@@ -618,7 +618,7 @@ internal partial class Module1
     /// = 93784. The operands are widened to long before multiplying to avoid int overflow on large
     /// day counts.
     /// </summary>
-    internal unsafe static CTimeSpan* otd(CTimeSpan* b, int lDays, int nHours, int nMins, int nSecs)
+    internal unsafe static CTimeSpan* InitTimeSpan(CTimeSpan* b, int lDays, int nHours, int nMins, int nSecs)
     {
         *(long*)b = (((long)lDays * 24L + (long)nHours) * 60L + (long)nMins) * 60L + (long)nSecs;
         return b;
@@ -680,7 +680,7 @@ internal partial class Module1
     /// SC_CLOSE is detected after masking off the low four bits (0xFFF0), which Windows uses
     /// internally in WM_SYSCOMMAND values. Every other system command goes to the default handler.
     /// </summary>
-    internal unsafe static void ozq(COzLINKforUPSOnLineToolsDlg* b, uint nID, int lParam)
+    internal unsafe static void OnSysCommand(COzLINKforUPSOnLineToolsDlg* b, uint nID, int lParam)
     {
         if ((nID & 65520u) == 61536u)
         {
@@ -717,7 +717,7 @@ internal partial class Module1
     /// <summary>
     /// A null wrapper yields a null HWND rather than faulting.
     /// </summary>
-    internal unsafe static HWND__* pbd(CWnd* b)
+    internal unsafe static HWND__* GetSafeHwnd(CWnd* b)
     {
         HWND__* result;
         if (b == null)
@@ -740,7 +740,7 @@ internal partial class Module1
     /// TCM_GETITEMCOUNT (4864 + 4). The other tab wrappers are TCM_GETCURSEL (+11), TCM_GETITEMA
     /// (+5), TCM_SETCURSEL (+12) and TCM_ADJUSTRECT (+40).
     /// </summary>
-    internal unsafe static int pbf(CTabCtrl* b)
+    internal unsafe static int GetTabItemCount(CTabCtrl* b)
     {
         return Module1.SendMessageA(*(int*)((nint)b + 32), 4868, 0, 0);
     }
@@ -881,7 +881,7 @@ internal partial class Module1
     /// LVM_DELETEALLITEMS (4105), then an immediate repaint so the emptied list shows before any
     /// slow refill.
     /// </summary>
-    internal unsafe static void pdg(COZrateTab* b)
+    internal unsafe static void ClearRateList(COZrateTab* b)
     {
         Module1.SendMessageA(*(int*)((nint)b + 216), 4105, 0, 0);
         Module1.UpdateWindow((HWND__*)((nint)(*(int*)((nint)b + 216))));
@@ -890,7 +890,7 @@ internal partial class Module1
     /// <summary>
     /// A null CFont yields a null handle.
     /// </summary>
-    internal unsafe static HFONT__* peb(CFont* b)
+    internal unsafe static HFONT__* GetSafeHandle(CFont* b)
     {
         HFONT__* result;
         if (b == null)
@@ -926,7 +926,7 @@ internal partial class Module1
     /// Returns 1 only when RegDeleteKeyA reports success (0). Any error, including a missing key,
     /// gives 0. The key must have no subkeys or deletion fails.
     /// </summary>
-    internal unsafe static int per(HKEY__* masterKey, sbyte* subKey)
+    internal unsafe static int DeleteRegKey(HKEY__* masterKey, sbyte* subKey)
     {
         int num = 0;
         int result;
@@ -1017,7 +1017,7 @@ internal partial class Module1
     /// Custom-draw handler for the list. It draws sub-item 0 in this tab's font and blue text, and
     /// restores the saved font and colour for every other sub-item.
     /// </summary>
-    internal unsafe static void pfr(COZshipmentTab* b, tagNMHDR* pNMHDR, int* pResult)
+    internal unsafe static void OnShipmentListCustomDraw(COZshipmentTab* b, tagNMHDR* pNMHDR, int* pResult)
     {
         *pResult = 0;
         // -12 is NM_CUSTOMDRAW. Any other notification leaves the result at 0, which keeps default
@@ -1090,7 +1090,7 @@ internal partial class Module1
     /// WM_NCHITTEST (132). An HTCLIENT (1) result becomes HTCAPTION (2), so dragging anywhere in
     /// the bar's client area moves the window. Other hit codes pass through unchanged.
     /// </summary>
-    internal unsafe static int pgj(COZshippingBar* b, uint message, uint wParam, int lParam)
+    internal unsafe static int OnNcHitTest(COZshippingBar* b, uint message, uint wParam, int lParam)
     {
         int result;
         if (message == 132U)

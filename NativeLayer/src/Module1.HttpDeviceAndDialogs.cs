@@ -212,7 +212,7 @@ internal partial class Module1
     /// Closes the theme handle only once: it is set to zero after closing, so a repeat call does
     /// nothing.
     /// </summary>
-    internal unsafe static void ntq(COZbitmapButton* button)
+    internal unsafe static void CloseTheme(COZbitmapButton* button)
     {
         void* theme = *(void**)((byte*)button + 180);
         if (theme != null)
@@ -526,7 +526,7 @@ internal partial class Module1
     /// Every other character is uppercased and sent through nvo. A Length of 0 or less types
     /// nothing but still returns 1.
     /// </summary>
-    internal unsafe static int nvl(COZdevice* device, sbyte* Start, int Length)
+    internal unsafe static int TypeText(COZdevice* device, sbyte* Start, int Length)
     {
         if (Length == -1)
         {
@@ -617,7 +617,7 @@ internal partial class Module1
     /// Level 0 messages show only when the flag at offset 32 is set; any positive level always
     /// shows. 65552 is MB_ICONHAND | MB_SETFOREGROUND. FileName is not used.
     /// </summary>
-    internal unsafe static void nvv(COZdevice* device, int iLevel, sbyte* Message, sbyte* FileName, sbyte* Title)
+    internal unsafe static void ShowMessage(COZdevice* device, int iLevel, sbyte* Message, sbyte* FileName, sbyte* Title)
     {
         if (iLevel > 0 || *(int*)((byte*)device + 32) != 0)
         {
@@ -721,7 +721,7 @@ internal partial class Module1
     /// A POSITION here is the row index plus one, so zero can mean the end. 4108 is LVM_GETNEXTITEM
     /// with LVNI_SELECTED (2). When no selected row is left, -1 + 1 makes the position 0.
     /// </summary>
-    internal unsafe static int nxc(CListCtrl* list, __POSITION** pos)
+    internal unsafe static int GetNextSelectedItem(CListCtrl* list, __POSITION** pos)
     {
         uint num = (uint)(*(int*)pos - 1);
         HWND__* hwnd = *(HWND__**)((byte*)list + 32);
@@ -741,7 +741,7 @@ internal partial class Module1
     /// 332 is CB_FINDSTRING (prefix match); 333 below is CB_SELECTSTRING. Both start searching
     /// after nStartAfter; -1 searches the whole list.
     /// </summary>
-    internal unsafe static int nxe(CComboBox* comboBox, int nStartAfter, sbyte* lpszString)
+    internal unsafe static int FindString(CComboBox* comboBox, int nStartAfter, sbyte* lpszString)
     {
         HWND__* hwnd = *(HWND__**)((byte*)comboBox + 32);
         return SendMessageA(hwnd, 332U, (uint)nStartAfter, (int)lpszString);
@@ -801,7 +801,7 @@ internal partial class Module1
     /// Returns the last element, which sits just before the end pointer. The vector must not be
     /// empty.
     /// </summary>
-    internal unsafe static ATL.gl* nyc(std.yv* vector)
+    internal unsafe static ATL.gl* BackString(std.yv* vector)
     {
         return (ATL.gl*)(*(int*)((byte*)vector + 4) - 4);
     }
@@ -810,7 +810,7 @@ internal partial class Module1
     /// Destroys the last element and then moves the end pointer back by one 4-byte slot. Calling
     /// this on an empty vector is undefined.
     /// </summary>
-    internal unsafe static void nyd(std.yv* vector)
+    internal unsafe static void PopBackString(std.yv* vector)
     {
         rnz((ATL.gl*)(*(int*)((byte*)vector + 4) - 4));
         *(int*)((byte*)vector + 4) = *(int*)((byte*)vector + 4) + -4;
@@ -818,14 +818,14 @@ internal partial class Module1
 
     internal unsafe static void sbl(std.yv* vector, ATL.gl* value)
     {
-        nye(vector, value);
+        PushBackString(vector, value);
     }
 
     /// <summary>
     /// Builds the value in place when there is spare capacity (end != capacity end). Otherwise nyh
     /// reallocates.
     /// </summary>
-    internal unsafe static void nye(std.yv* vector, ATL.gl* value)
+    internal unsafe static void PushBackString(std.yv* vector, ATL.gl* value)
     {
         int* last = (int*)((byte*)vector + 4);
         uint num = (uint)(*last);
@@ -1082,7 +1082,7 @@ internal partial class Module1
     /// <summary>
     /// Handler that swaps the focused account entry with the one above it through ocy.
     /// </summary>
-    internal unsafe static void ocw(COZdlgSetupAccounts* dialog, uint buttonId)
+    internal unsafe static void MoveAccountUp(COZdlgSetupAccounts* dialog, uint buttonId)
     {
         // Reads the focused row index; a result of -1 means no selected row, and the checks below
         // then skip the move.
@@ -1099,7 +1099,7 @@ internal partial class Module1
     /// <summary>
     /// Handler that swaps the focused account entry with the one below it through ocy.
     /// </summary>
-    internal unsafe static void ocx(COZdlgSetupAccounts* dialog, uint buttonId)
+    internal unsafe static void MoveAccountDown(COZdlgSetupAccounts* dialog, uint buttonId)
     {
         int num = SendMessageA(*(HWND__**)((byte*)dialog + 728), 4162U, 0U, 0);
         int num2 = num + 1;

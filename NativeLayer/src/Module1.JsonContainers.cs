@@ -38,7 +38,7 @@ internal partial class Module1
     /// <summary>
     /// Each bound control lives 128 bytes after the previous one, from +184 to +568.
     /// </summary>
-    internal static unsafe void lnf(COZdlgRegOAuth* b, CDataExchange* pDX)
+    internal static unsafe void RegOAuthDoDataExchange(COZdlgRegOAuth* b, CDataExchange* pDX)
     {
         DDX_Control(pDX, 2036, (CWnd*)((nint)b + 184));
         DDX_Control(pDX, 2035, (CWnd*)((nint)b + 312));
@@ -52,7 +52,7 @@ internal partial class Module1
     /// Removes this window from the clipboard chain using the next-window handle stored at +1080,
     /// so the rest of the chain stays linked.
     /// </summary>
-    internal static unsafe void lnq(COZdlgRegOAuth* b)
+    internal static unsafe void LeaveClipboardChain(COZdlgRegOAuth* b)
     {
         nint hWnd = *(int*)((nint)b + 32);
         nint hWndNext = *(int*)((nint)b + 1080);
@@ -218,11 +218,11 @@ internal partial class Module1
     /// <summary>
     /// Precondition: not empty. Returns last - 16, the final element.
     /// </summary>
-    internal static unsafe nlohmann.abc* lpe(std.acf* b) => (nlohmann.abc*)(*(int*)((nint)b + 4) - 16);
+    internal static unsafe nlohmann.abc* JsonVectorBack(std.acf* b) => (nlohmann.abc*)(*(int*)((nint)b + 4) - 16);
     /// <summary>
     /// Size is the byte span shifted right by 4. For example, a span of 48 bytes is 3 elements.
     /// </summary>
-    internal static unsafe uint lpf(std.acf* b) => (uint)(*(int*)((nint)b + 4) - *(int*)b >> 4);
+    internal static unsafe uint JsonVectorSize(std.acf* b) => (uint)(*(int*)((nint)b + 4) - *(int*)b >> 4);
 
     internal static unsafe bool lpg(std.acf* b) => *(int*)b == *(int*)((nint)b + 4);
 
@@ -242,7 +242,7 @@ internal partial class Module1
     /// Destroys every element by its own type tag, then sets last back to first. The storage and
     /// its capacity stay as they are.
     /// </summary>
-    internal static unsafe void lpj(std.acf* b)
+    internal static unsafe void ClearJsonVector(std.acf* b)
     {
         nlohmann.abc* current;
         nlohmann.abc* last = (nlohmann.abc*)*(int*)((nint)b + 4);
@@ -263,7 +263,7 @@ internal partial class Module1
     /// Precondition: the vector is not empty. The element just before last is destroyed, then last
     /// moves back one 16-byte slot.
     /// </summary>
-    internal static unsafe void lpk(std.acf* b)
+    internal static unsafe void JsonVectorPopBack(std.acf* b)
     {
         nlohmann.abc* element = (nlohmann.abc*)(*(int*)((nint)b + 4) - 16);
         lod((nlohmann.abc.json_value*)((nint)element + 8), (nlohmann.detail.value_t)(*(byte*)element));
@@ -274,7 +274,7 @@ internal partial class Module1
     /// Only grows. A request at or below the current capacity, which is (end of storage - first) /
     /// 16, does nothing.
     /// </summary>
-    internal static unsafe void lpl(std.acf* b, uint _Newcapacity)
+    internal static unsafe void JsonVectorReserve(std.acf* b, uint _Newcapacity)
     {
         if (_Newcapacity > (uint)(*(int*)((nint)b + 8) - *(int*)b >> 4))
         {
@@ -288,7 +288,7 @@ internal partial class Module1
     /// If the end pointer is not yet at the end of storage there is room to build in place through
     /// lpo. Otherwise lss takes the full-storage path.
     /// </summary>
-    internal static unsafe void lpm(std.acf* b, nlohmann.abc* _Val)
+    internal static unsafe void JsonVectorPushBack(std.acf* b, nlohmann.abc* _Val)
     {
         uint last = (uint)(*(int*)((nint)b + 4));
         if ((int)last != *(int*)((nint)b + 8))
@@ -997,7 +997,7 @@ internal partial class Module1
     /// Always reads at least one character. Space, tab, LF and CR are skipped, and the first other
     /// character stays current at +12.
     /// </summary>
-    internal static unsafe void lvz(nlohmann.detail.acw* b)
+    internal static unsafe void SkipWhitespace(nlohmann.detail.acw* b)
     {
         int character;
         nlohmann.detail.acw* current = (nlohmann.detail.acw*)((nint)b + 12);
@@ -1013,7 +1013,7 @@ internal partial class Module1
     /// byte is 0xEF but the rest does not follow, the result is false. Because of short-circuit
     /// evaluation, the third byte is read only if the second matched.
     /// </summary>
-    internal static unsafe bool lwa(nlohmann.detail.acw* b)
+    internal static unsafe bool SkipByteOrderMark(nlohmann.detail.acw* b)
     {
         if (lwq(b) == 239)
         {

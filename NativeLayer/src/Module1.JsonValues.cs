@@ -180,7 +180,7 @@ internal partial class Module1 {
     /// Words needed to hold _Count bits, rounded up: 32 bits need 1 word, 33 need 2 and 0 needs
     /// none.
     /// </summary>
-    internal static uint lyc(uint _Count) {
+    internal static uint WordsForBits(uint _Count) {
         return (_Count + 31) >> 5;
     }
     internal static unsafe void lyd(std.aaj* b, std.aaj* _Right) {
@@ -208,7 +208,7 @@ internal partial class Module1 {
     /// so the caller needs room for up to 10 digits before _RNext. Example: 305 writes '3', '0',
     /// '5' and returns _RNext - 3.
     /// </summary>
-    internal static unsafe sbyte* lyi(sbyte* _RNext, uint _UVal) {
+    internal static unsafe sbyte* FormatUIntBackwards(sbyte* _RNext, uint _UVal) {
         uint b = _UVal;
         do {
             _RNext = (sbyte*)((nint)_RNext - 1);
@@ -596,7 +596,7 @@ internal partial class Module1 {
     /// _Newsize. Example: capacity 16 gives 24, so a request for 30 gets 30. If adding half would
     /// pass 2147483647, that limit is returned whatever _Newsize is.
     /// </summary>
-    internal static unsafe uint mcx(std.ra* b, uint _Newsize) {
+    internal static unsafe uint CalculateGrowth(std.ra* b, uint _Newsize) {
         uint c = (uint)(*(int*)((nint)b + 8) - *(int*)b);
         uint f;
         uint h = c >> 1;

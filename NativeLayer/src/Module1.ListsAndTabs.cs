@@ -295,7 +295,7 @@ internal partial class Module1
     /// <summary>
     /// BM_SETCHECK: 0 unchecked, 1 checked, 2 indeterminate for three-state buttons.
     /// </summary>
-    internal static unsafe void nhp(CButton* b, int nCheck)
+    internal static unsafe void SetCheck(CButton* b, int nCheck)
     {
         SendMessageA(*(int*)((nint)b + 32), 241U, (uint)nCheck, 0);
     }
@@ -315,17 +315,17 @@ internal partial class Module1
     {
         roy((CDialog*)b);
         npf((COZdialogFont*)((nint)b + 168), *(int*)((nint)b + 32));
-        nph(rou((CWnd*)b, 1149), 5, 1, 280, 120, 1);
-        nph(rou((CWnd*)b, 1057), 10, 18, 180, 15, 1);
-        nph((CWnd*)((nint)b + 184), 200, 18, 75, 15, 1);
-        nph(rou((CWnd*)b, 1058), 10, 40, 180, 15, 1);
+        MoveWindow(rou((CWnd*)b, 1149), 5, 1, 280, 120, 1);
+        MoveWindow(rou((CWnd*)b, 1057), 10, 18, 180, 15, 1);
+        MoveWindow((CWnd*)((nint)b + 184), 200, 18, 75, 15, 1);
+        MoveWindow(rou((CWnd*)b, 1058), 10, 40, 180, 15, 1);
         // Width is twice the fixed-frame width plus 300, and height is twice the fixed-frame
         // height plus 160 plus the caption height. With a 3-pixel frame and a 23-pixel caption
         // that gives 306 x 189. Flag 2 is SWP_NOMOVE, so only the size changes and the zero
         // position is ignored.
-        nph((CWnd*)((nint)b + 312), 200, 40, 75, 15, 1);
-        nph(rou((CWnd*)b, 1), 160, 125, 60, 20, 1);
-        nph(rou((CWnd*)b, 2), 225, 125, 60, 20, 1);
+        MoveWindow((CWnd*)((nint)b + 312), 200, 40, 75, 15, 1);
+        MoveWindow(rou((CWnd*)b, 1), 160, 125, 60, 20, 1);
+        MoveWindow(rou((CWnd*)b, 2), 225, 125, 60, 20, 1);
         int num = GetSystemMetrics(8) * 2 + 160;
         rtx((CWnd*)b, 0, 0, 0, GetSystemMetrics(7) * 2 + 300, GetSystemMetrics(4) + num,
         2U);
@@ -372,7 +372,7 @@ internal partial class Module1
     /// Appends at the current count, so the returned index is the old size. For example, adding to
     /// a 3-element array returns 3.
     /// </summary>
-    internal static unsafe int nip(CPtrArray* b, void* newElement)
+    internal static unsafe int AddElement(CPtrArray* b, void* newElement)
     {
         int num = *(int*)((nint)b + 8);
         rur(b, num, newElement);
@@ -387,7 +387,7 @@ internal partial class Module1
     /// <summary>
     /// LB_GETSELITEMS fills at most nMaxItems indices and returns how many were written.
     /// </summary>
-    internal static unsafe int nir(CListBox* b, int nMaxItems, int* rgIndex)
+    internal static unsafe int GetSelItems(CListBox* b, int nMaxItems, int* rgIndex)
     {
         return SendMessageA(*(int*)((nint)b + 32), 401U, (uint)nMaxItems, rgIndex);
     }
@@ -401,7 +401,7 @@ internal partial class Module1
     /// Bounds-checked element address: any index below 0 or at or above the count (offset 8) throws
     /// instead of returning a pointer. Elements are 4-byte pointers.
     /// </summary>
-    internal static unsafe void** nit(CPtrArray* b, int nIndex)
+    internal static unsafe void** ElementAt(CPtrArray* b, int nIndex)
     {
         if (nIndex >= 0 && nIndex < *(int*)((nint)b + 8))
         {
@@ -447,7 +447,7 @@ internal partial class Module1
     /// <summary>
     /// LB_GETCURSEL returns -1 (LB_ERR) when nothing is selected.
     /// </summary>
-    internal static unsafe int njl(CListBox* b)
+    internal static unsafe int GetCurSel(CListBox* b)
     {
         return SendMessageA(*(int*)((nint)b + 32), 392U, 0U, 0);
     }
@@ -705,7 +705,7 @@ internal partial class Module1
     /// <summary>
     /// Width is right minus left. It is negative when the rectangle is not normalized.
     /// </summary>
-    internal static unsafe int nlw(CRect* b)
+    internal static unsafe int RectWidth(CRect* b)
     {
         return *(int*)((nint)b + 8) - *(int*)(nint)b;
     }
@@ -781,7 +781,7 @@ internal partial class Module1
     /// the allocation yields null, E_OUTOFMEMORY is raised through _com_issue_error after the field
     /// is stored as null. The finally block frees the block only if construction threw.
     /// </summary>
-    internal static unsafe _bstr_t* juf(_bstr_t* b, sbyte* s)
+    internal static unsafe _bstr_t* InitBstrFromChars(_bstr_t* b, sbyte* s)
     {
         _bstr_t.Data_t* ptr = (_bstr_t.Data_t*)@new(12U);
         bool flag = false;
@@ -837,7 +837,7 @@ internal partial class Module1
     /// Frees the wide string with SysFreeString and the narrow copy separately. Each pointer is
     /// zeroed so a repeated call does nothing.
     /// </summary>
-    internal static unsafe void nna(_bstr_t.Data_t* b)
+    internal static unsafe void FreeBstrData(_bstr_t.Data_t* b)
     {
         uint num = (uint)(*(int*)(nint)b);
         if (num != 0U)
@@ -856,7 +856,7 @@ internal partial class Module1
 
     internal static unsafe void nnb(_bstr_t.Data_t* b)
     {
-        nna(b);
+        FreeBstrData(b);
     }
 
     /// <summary>
@@ -865,7 +865,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* nnc(_bstr_t.Data_t* b, uint A_0)
     {
-        nna(b);
+        FreeBstrData(b);
         if ((A_0 & 1U) != 0U)
         {
             delete(b, 12U);
@@ -878,7 +878,7 @@ internal partial class Module1
     /// Releases the shared record and clears the pointer, so a second release on the same object is
     /// a no-op.
     /// </summary>
-    internal static unsafe void nne(_bstr_t* b)
+    internal static unsafe void ReleaseBstr(_bstr_t* b)
     {
         uint num = (uint)(*(int*)(nint)b);
         if (num != 0U)
@@ -945,7 +945,7 @@ internal partial class Module1
             rsk((CWnd*)((nint)b + 720), 1);
         }
 
-        if (nnz(b) != -1)
+        if (GetFirstSelectedRow(b) != -1)
         {
             rsk((CWnd*)((nint)b + 720), 1);
         }
@@ -959,7 +959,7 @@ internal partial class Module1
     /// Returns the index of the first selected row (LVM_GETITEMSTATE with mask LVIS_SELECTED), or
     /// -1 when the list is empty or nothing is selected.
     /// </summary>
-    internal static unsafe int nnz(COZtabDataTo* b)
+    internal static unsafe int GetFirstSelectedRow(COZtabDataTo* b)
     {
         int num = 0;
         int num2 = SendMessageA(*(int*)((nint)b + 216), 4100U, 0U, 0);
@@ -1064,17 +1064,17 @@ internal partial class Module1
     /// Converts a left/top/right/bottom rectangle into position plus width and height. For example,
     /// (10,20,110,70) becomes 10,20 with size 100x50.
     /// </summary>
-    internal unsafe static void nph(CWnd* b, tagRECT* lpRect, int bRepaint)
+    internal unsafe static void MoveWindow(CWnd* b, tagRECT* lpRect, int bRepaint)
     {
         int num = *(int*)((nint)lpRect + 4);
         int num2 = *(int*)(nint)lpRect;
-        nph(b, num2, num, *(int*)((nint)lpRect + 8) - num2, *(int*)((nint)lpRect + 12) - num, bRepaint);
+        MoveWindow(b, num2, num, *(int*)((nint)lpRect + 8) - num2, *(int*)((nint)lpRect + 12) - num, bRepaint);
     }
 
     /// <summary>
     /// A null device context maps to a null handle instead of being dereferenced.
     /// </summary>
-    internal unsafe static HDC__* npi(CDC* b)
+    internal unsafe static HDC__* GetSafeHdc(CDC* b)
     {
         int result;
         if (b == null)
@@ -1124,7 +1124,7 @@ internal partial class Module1
     /// Cancel only raises the shared flag that the download code polls. The button is disabled so
     /// it cannot be pressed twice, and a wait cursor (IDC_WAIT) is shown until the transfer stops.
     /// </summary>
-    internal static unsafe void npv(COZdlgDownload* b)
+    internal static unsafe void OnDownloadCancel(COZdlgDownload* b)
     {
         CancelDownload = 1;
         rsk((CWnd*)((nint)b + 464), 0);
@@ -1175,7 +1175,7 @@ internal partial class Module1
     /// <summary>
     /// WM_SETICON returns the icon that was previously set. The caller owns that icon.
     /// </summary>
-    internal static unsafe HICON__* nqq(CWnd* b, HICON__* hIcon, int bBigIcon)
+    internal static unsafe HICON__* SetIcon(CWnd* b, HICON__* hIcon, int bBigIcon)
     {
         return (HICON__*)SendMessageA(*(int*)((nint)b + 32), 128U, (uint)bBigIcon, hIcon);
     }
@@ -1184,7 +1184,7 @@ internal partial class Module1
     /// Resource type 14 is RT_GROUP_ICON. The id is passed through as an integer resource name, so
     /// only its low 16 bits are used.
     /// </summary>
-    internal static unsafe HICON__* nqr(CWinApp* b, uint nIDResource)
+    internal static unsafe HICON__* LoadIcon(CWinApp* b, uint nIDResource)
     {
         ushort num = (ushort)nIDResource;
         return LoadIconW(AfxFindResourceHandle(num, 14), (ushort*)num);
@@ -1199,7 +1199,7 @@ internal partial class Module1
     /// Enumeration callback. It keeps enumerating (returns 1) while the match test says not
     /// finished, and stops as soon as it reports a result.
     /// </summary>
-    internal static unsafe int nqu(HWND__* Window, int Param)
+    internal static unsafe int FindWindowEnumProc(HWND__* Window, int Param)
     {
         int result;
         if (nqw(Param, Window) == 0)
@@ -1219,7 +1219,7 @@ internal partial class Module1
     /// be NUL-terminated and stay alive for the whole search, because only its pointer is stored.
     /// The exact/partial flags and the result handle start at zero.
     /// </summary>
-    internal unsafe static COZfindWindow.CSearchData* nqv(COZfindWindow.CSearchData* b, sbyte* Title, OZFINDWINDOW_TYPE Type,
+    internal unsafe static COZfindWindow.CSearchData* InitSearchData(COZfindWindow.CSearchData* b, sbyte* Title, OZFINDWINDOW_TYPE Type,
     int CaseSensitive)
     {
         *(int*)(nint)b = (int)Title;
@@ -1250,7 +1250,7 @@ internal partial class Module1
     /// visibility. Modes 2 and 5 prefer an exact match over a partial one, with 5 also requiring
     /// visibility.
     /// </summary>
-    internal unsafe static int nqx(COZfindWindow.CSearchData* b, HWND__* Window, int Exact)
+    internal unsafe static int RecordMatch(COZfindWindow.CSearchData* b, HWND__* Window, int Exact)
     {
         int result = 0;
         int num = *(int*)((nint)b + 28);

@@ -92,13 +92,13 @@ internal partial class Module1
         // Child controls are laid out at fixed positions after the dialog font is applied. The
         // arguments are x, y, width and height. OK and Cancel (1 and 2) sit on the same row at y
         // 340 as buttons 3 and 4.
-        nph(rou((CWnd*)self, 1058), 15, 14, 413, 311, 1);
-        nph(rou((CWnd*)self, 1167), 31, 29, 381, 34, 1);
-        nph(rou((CWnd*)self, 1209), 31, 65, 381, 244, 1);
-        nph(rou((CWnd*)self, 3), 15, 340, 72, 24, 1);
-        nph(rou((CWnd*)self, 4), 92, 340, 72, 24, 1);
-        nph(rou((CWnd*)self, 1), 279, 340, 72, 24, 1);
-        nph(rou((CWnd*)self, 2), 356, 340, 72, 24, 1);
+        MoveWindow(rou((CWnd*)self, 1058), 15, 14, 413, 311, 1);
+        MoveWindow(rou((CWnd*)self, 1167), 31, 29, 381, 34, 1);
+        MoveWindow(rou((CWnd*)self, 1209), 31, 65, 381, 244, 1);
+        MoveWindow(rou((CWnd*)self, 3), 15, 340, 72, 24, 1);
+        MoveWindow(rou((CWnd*)self, 4), 92, 340, 72, 24, 1);
+        MoveWindow(rou((CWnd*)self, 1), 279, 340, 72, 24, 1);
+        MoveWindow(rou((CWnd*)self, 2), 356, 340, 72, 24, 1);
         // The outer size adds the window frame and caption to a 443 by 379 client area. Top and
         // bottom frames plus the caption go on the height, and both side frames go on the width.
         // Flag 2 (SWP_NOMOVE) keeps the dialog where it is.

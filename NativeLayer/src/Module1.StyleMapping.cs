@@ -403,7 +403,7 @@ internal partial class Module1
     /// Message 4108 is LVM_GETNEXTITEM. It returns the next item index after nItem that matches
     /// nFlags, or -1 if there is none. Only the low 16 bits of nFlags are passed.
     /// </summary>
-    internal unsafe static int mza(CListCtrl* self, int nItem, int nFlags)
+    internal unsafe static int GetNextItem(CListCtrl* self, int nItem, int nFlags)
     {
         return SendMessageA((HWND__*)(*(int*)((nint)self + 32)), 4108, (uint)nItem, (ushort)nFlags);
     }
